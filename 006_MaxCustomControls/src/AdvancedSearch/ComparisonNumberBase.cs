@@ -1,0 +1,104 @@
+/*
+ * Value editor for numeric properties: one spin editor built for the numeric type passed to the
+ * constructor, which holds its value as a decimal. CurrentValue and the text form both go through
+ * that decimal, while SpecificTypeValue gives subclasses the editor's value in the numeric type
+ * itself.
+ */
+using System;
+using System.Windows.Forms;
+
+namespace MaxCustomControls.AdvancedSearch
+{
+    internal abstract class ComparisonNumberBase : ComparisonControlPrototypeBase
+    {
+        #region Constructors
+        public ComparisonNumberBase(Type numberType)
+        {
+            // Must be set before InitializeComponent, which passes it to the spin editor's
+            // constructor.
+            mNumberType = numberType;
+
+            InitializeComponent();
+        }
+        #endregion // Constructors
+        #region ComparisonControlPrototypeBase Members
+
+        public override Type PropertyType
+        {
+            get { return mNumberType; }
+        }
+
+        public override String DisplayValueText
+        {
+            get { return mSpinNumber.EditValue.ToString(); }
+        }
+
+        public override Object[] CurrentValue
+        {
+            get { return new Object[] { mSpinNumber.EditValue }; }
+            set
+            {
+                if( (null != value) && (0 < value.Length) )
+                {
+                    // Only a boxed decimal is accepted; any other numeric type is ignored and the
+                    // editor keeps its value.
+                    if( value[0] as decimal? is decimal _decimal )
+                    {
+                        mSpinNumber.EditValue = _decimal;
+                    }
+                }
+            }
+        }
+
+        public override Object[] ParseSerializedValueText(String serializedValueText)
+        {
+            return new Object[] { ConditionSerializer.ParseDecimal(serializedValueText) };
+        }
+
+        public override String GetSerializedValueText()
+        {
+            // The designer starts EditValue at a decimal zero, so the cast holds for a new panel.
+            return ConditionSerializer.SerializeDecimal((decimal)mSpinNumber.EditValue);
+        }
+        #endregion // ComparisonControlPrototypeBase Members
+
+        #region Protected Members
+        protected Object SpecificTypeValue
+        {
+            get { return mSpinNumber.SpecificTypeValue; }
+        }
+
+        #endregion // Protected Members
+
+        #region Windows.Forms Members
+        private void InitializeComponent()
+        {
+            mSpinNumber = new ExtendedSpinEditor(mNumberType);
+            this.SuspendLayout();
+            // 
+            // mSpinNumber
+            // 
+            this.mSpinNumber.EditValue = new decimal(new int[] { 0, 0, 0, 0 });
+            this.mSpinNumber.Location = new System.Drawing.Point(3, 3);
+            this.mSpinNumber.Name = "mSpinNumber";
+            this.mSpinNumber.LookAndFeel.Style = DevExpress.LookAndFeel.LookAndFeelStyle.Style3D;
+            this.mSpinNumber.LookAndFeel.UseDefaultLookAndFeel = false;
+            this.mSpinNumber.Size = new System.Drawing.Size(257, 25);
+            this.mSpinNumber.TabIndex = 3;
+            this.mSpinNumber.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Bottom)
+                        | AnchorStyles.Left)
+                        | AnchorStyles.Right));
+            // 
+            // PropertyValueNumberEditor
+            // 
+            this.Controls.Add(this.mSpinNumber);
+            this.Name = "PropertyValueNumberEditor";
+            this.Size = new System.Drawing.Size(260, 30);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+        #endregion // Windows.Forms Members
+        private ExtendedSpinEditor mSpinNumber;
+        private System.Type mNumberType;
+    }
+}

@@ -1,0 +1,35 @@
+/*
+ * Greater-than-or-equal number condition; beyond the shared number behaviour it supplies only its
+ * operator text and a Clone built with the same property type that then receives this control's
+ * CurrentValue.
+ */
+using System;
+
+namespace MaxCustomControls.AdvancedSearch
+{
+	internal sealed class ComparisonNumberGreaterEqual : ComparisonNumberBase
+	{
+		public ComparisonNumberGreaterEqual(Type numberType) : base(numberType)
+		{
+		}
+
+		/// <summary>
+		/// Implenets the readable property for the operator. the operator is greater than or equal to
+		/// </summary>
+		public override string OperatorText
+		{
+			get
+			{
+				return MaxCustomControlResources.ConditionGreaterEqualText;
+			}
+		}
+
+		public override ComparisonControlPrototypeBase Clone()
+		{
+			ComparisonControlPrototypeBase lClone = new ComparisonNumberGreaterEqual(PropertyType);
+			lClone.CurrentValue = CurrentValue;
+
+			return lClone;
+		}
+	}
+}

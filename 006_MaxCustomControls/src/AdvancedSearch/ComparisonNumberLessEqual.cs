@@ -1,0 +1,34 @@
+/*
+ * Less-than-or-equal number condition; it supplies only the operator text and a Clone that
+ * rebuilds the control for the same property type and sets its CurrentValue from this one.
+ */
+using System;
+
+namespace MaxCustomControls.AdvancedSearch
+{
+	internal sealed class ComparisonNumberLessEqual : ComparisonNumberBase
+	{
+		public ComparisonNumberLessEqual(Type numberType) : base(numberType)
+		{
+		}
+
+		/// <summary>
+		/// Implenets the readable property for the operator. the operator is less than or equal to
+		/// </summary>
+		public override string OperatorText
+		{
+			get
+			{
+				return MaxCustomControlResources.ConditionLessEqualText;
+			}
+		}
+
+		public override ComparisonControlPrototypeBase Clone()
+		{
+			ComparisonControlPrototypeBase lClone = new ComparisonNumberLessEqual(PropertyType);
+			lClone.CurrentValue = CurrentValue;
+
+			return lClone;
+		}
+	}
+}

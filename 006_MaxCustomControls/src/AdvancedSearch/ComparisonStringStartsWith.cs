@@ -1,0 +1,26 @@
+/*
+ * Starts-with string condition; its Clone uses an object initializer to give the new instance this
+ * control's CurrentValue.
+ */
+namespace MaxCustomControls.AdvancedSearch
+{
+	internal sealed class ComparisonStringStartsWith : ComparisonStringBase
+	{
+		#region Override ComparisonControlPrototypeBase Implementation
+
+		public override string OperatorText
+		{
+			get
+			{
+				return MaxCustomControlResources.ConditionStartsWithText;
+			}
+		}
+
+		public override ComparisonControlPrototypeBase Clone()
+		{
+			return new ComparisonStringStartsWith { CurrentValue = CurrentValue };
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,58 @@
+/*
+ * Filters traversal nodes against a list of conditions, needing either every condition or just one
+ * to hold. Replacing the list or the mode raises a property-change notice.
+ */
+using ExplorerFramework;
+using MaxCustomControls.AdvancedSearch;
+using System;
+using System.Linq;
+namespace MaxCustomControls.AdvancedSearch
+{
+    internal class ConditionListFilterItem : FilterItem
+    {
+        private ConditionListDataSource mConditions;
+        private bool mMatchAll;
+
+        public ConditionListDataSource Conditions
+        {
+            get => mConditions;
+            set
+            {
+                if (value != mConditions)
+                {
+                    mConditions = value;
+                    OnPropertyChanged(ConditionsPropertyName);
+                }
+            }
+        }
+
+        public bool MatchAll
+        {
+            get { return mMatchAll; }
+            set
+            {
+                if (value != mMatchAll)
+                {
+                    mMatchAll = value;
+                    OnPropertyChanged(MatchAllPropertyName);
+                }
+            }
+
+        }
+        /// <summary>
+        /// Returns true for nodes that fail the match. Under MatchAll, a node that passes every
+        /// predicate gives false; otherwise one passing predicate gives false. An empty list gives
+        /// false under MatchAll, because All is true, and true otherwise, because Any is false.
+        /// </summary>
+        public override bool Filter(TraversalNode node)
+        {
+            if (MatchAll)
+                return !Conditions.All(c => c.Predicate(node));
+            else
+                return !Conditions.Any(c => c.Predicate(node));
+        }
+    
+        public static readonly string ConditionsPropertyName = "Conditions";
+        public static readonly string MatchAllPropertyName = "MatchAll";
+    }
+}

@@ -1,0 +1,75 @@
+namespace MaxCustomControls
+{
+    using System;
+    using System.ComponentModel;
+    using System.Windows.Forms;
+
+    using ExplorerFramework;
+
+    public class CommandMenuItem : ToolStripMenuItem
+    {
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && this.components != null)
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new Container();
+        }
+
+
+        /// <summary>
+        /// A null command gives an empty caption, and Enabled then stays false so the item cannot
+        /// run.
+        /// </summary>
+        public CommandMenuItem(Command command)
+            : base((command != null) ? command.Name : "")
+        {
+            this.mCommand = command;
+            this.InitializeComponent();
+            // Clicks go through ProgressDialog.ExecuteCommand rather than calling the command
+            // directly.
+            this.Click += new EventHandler(this.ExecuteCommand);
+        }
+
+        public void ExecuteCommand(object sender, EventArgs e)
+        {
+            ProgressDialog.ExecuteCommand(this.mCommand);
+        }
+
+        /// <summary>
+        /// Enabled also asks the command's IsValid on every read, so the item can turn itself off
+        /// when the command becomes invalid. Setting it changes only the base flag.
+        /// </summary>
+        public override bool Enabled
+        {
+            get
+            {
+                return (base.Enabled && 
+                        this.mCommand != null && 
+                        this.mCommand.IsValid());
+            }
+            set
+            {
+                base.Enabled = value;
+            }
+        }
+
+        public Command Command
+        {
+            get
+            {
+                return this.mCommand;
+            }
+        }
+
+
+        private IContainer components;
+        private Command mCommand;
+    }
+}

@@ -1,0 +1,12 @@
+/*
+ * Two kinds of indeterminate state: check and bylayer.
+ */
+namespace MaxCustomControls
+{
+    enum IndeterminateType
+    {
+        check,
+        bylayer
+    };
+
+}
