@@ -13,6 +13,14 @@ namespace CSharpUtilities
             return array;
         }
 
+        /// <summary>
+        /// The items of the set in its enumeration order.
+        /// </summary>
+        public static T[] ToArray<T>(Set<T> set)
+        {
+            return new List<T>(set).ToArray();
+        }
+
         public static T[] Slice<T>(T[] source, int fromIndex)
         {
             return Slice(source, fromIndex, source.Length - fromIndex);

@@ -13,7 +13,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using CSharpUtilities.UserInterfaceUtilities;
+using static CSharpUtilities.UserInterfaceUtilities;
 using CSharpUtilities.MessagingUtilities;
 using CSharpUtilities;
 using ExplorerFramework;
