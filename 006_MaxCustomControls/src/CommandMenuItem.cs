@@ -1,4 +1,4 @@
-namespace MaxCustomControls
+namespace MaxCustomControls.CommandSystem
 {
     using System;
     using System.ComponentModel;
@@ -22,6 +22,8 @@ namespace MaxCustomControls
             this.components = new Container();
         }
 
+
+        public CommandMenuItem() : this(null) { }
 
         /// <summary>
         /// A null command gives an empty caption, and Enabled then stays false so the item cannot
@@ -66,6 +68,7 @@ namespace MaxCustomControls
             {
                 return this.mCommand;
             }
+            set { this.mCommand = value; this.Text = (value != null) ? value.Name : ""; }
         }
 
 

@@ -3,7 +3,6 @@
  * the first field, Visible, is written or read, so the format can gain fields at the end.
  */
 using System;
-using CSharpUtilities.Collections;
 using CSharpUtilities;
 
 namespace MaxCustomControls

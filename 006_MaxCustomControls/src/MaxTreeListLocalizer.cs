@@ -6,7 +6,7 @@
  * shows the library's built-in text.
  */
 using DevExpress.XtraTreeList.Localization;
-using AMaxCustomControls = MaxCustomControls.MaxCustomControls;
+using AMaxCustomControls = MaxCustomControls;
 
 namespace MaxCustomControls {
     /// <summary>

@@ -5,9 +5,11 @@
  * check box caption in step with it, so DisplayValueText shows the localized true or false text.
  */
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
+using ExplorerFramework;
 
 namespace MaxCustomControls.AdvancedSearch
 {
@@ -71,6 +73,20 @@ namespace MaxCustomControls.AdvancedSearch
         protected bool Checked
         {
             get { return mCheckTrueOrFalse.Checked; }
+        }
+
+        /// <summary>
+        /// True for nodes whose value is a bool equal to the check box state when the predicate is
+        /// made; null when there is no property.
+        /// </summary>
+        protected Predicate<TraversalNode> CreateIsPredicate(PropertyDescriptor property)
+        {
+            if( null == property )
+            {
+                return null;
+            }
+            bool reference = Checked;
+            return node => property.GetValue(node) is bool value && value == reference;
         }
 
         #endregion // Protected Members

@@ -1,8 +1,11 @@
 /*
- * Two concrete bool panels that differ only in their operator caption; each Clone builds a fresh
- * instance of its own class and copies the check state through CurrentValue.
+ * Two concrete bool panels that differ in their operator caption and predicate ("is not" negates
+ * "is"); each Clone builds a fresh instance of its own class and copies the check state through
+ * CurrentValue.
  */
 using System;
+using System.ComponentModel;
+using ExplorerFramework;
 
 namespace MaxCustomControls.AdvancedSearch
 {
@@ -22,6 +25,11 @@ namespace MaxCustomControls.AdvancedSearch
             prototype.CurrentValue = this.CurrentValue;
             return prototype;
         }
+
+        public override Predicate<TraversalNode> CreatePredicate(PropertyDescriptor property)
+        {
+            return CreateIsPredicate(property);
+        }
         #endregion // ComparisonBoolBase Members
     }
 
@@ -38,6 +46,17 @@ namespace MaxCustomControls.AdvancedSearch
             var prototype = new ComparisonBoolIsNot();
             prototype.CurrentValue = this.CurrentValue;
             return prototype;
+        }
+
+        public override Predicate<TraversalNode> CreatePredicate(PropertyDescriptor property)
+        {
+            // Not "is": a node whose value is not a bool also passes.
+            Predicate<TraversalNode> isPredicate = CreateIsPredicate(property);
+            if( null == isPredicate )
+            {
+                return null;
+            }
+            return node => !isPredicate(node);
         }
         #endregion // ComparisonBoolBase Members
     }

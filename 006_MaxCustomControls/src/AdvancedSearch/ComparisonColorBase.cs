@@ -7,6 +7,7 @@
  * ParseSerializedValueText returns values shaped so that the CurrentValue setter accepts them.
  */
 using System;
+using System.ComponentModel;
 using System.Text;
 using System.Drawing;
 using System.Windows.Forms;
@@ -15,6 +16,7 @@ using CSharpUtilities;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
+using ExplorerFramework;
 
 namespace MaxCustomControls.AdvancedSearch
 {
@@ -115,6 +117,25 @@ namespace MaxCustomControls.AdvancedSearch
         protected byte Tolerance
         {
             get { return (byte)mSpinTolerance.SpecificTypeValue; }
+        }
+
+        /// <summary>
+        /// True for nodes whose value is a Color whose red, green and blue each lie within the
+        /// tolerance of the reference colour (alpha is left out, as in DisplayValueText); null
+        /// when there is no property.
+        /// </summary>
+        protected Predicate<TraversalNode> CreateMatchPredicate(PropertyDescriptor property)
+        {
+            if( null == property )
+            {
+                return null;
+            }
+            Color reference = Color;
+            int tolerance = Tolerance;
+            return node => property.GetValue(node) is Color value
+                && Math.Abs(value.R - reference.R) <= tolerance
+                && Math.Abs(value.G - reference.G) <= tolerance
+                && Math.Abs(value.B - reference.B) <= tolerance;
         }
 
         #endregion  // Protected Members

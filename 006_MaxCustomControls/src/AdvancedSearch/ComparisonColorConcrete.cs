@@ -1,8 +1,10 @@
 /*
- * Concrete colour panels for the match and no-match operators, differing only in operator caption;
- * Clone makes a new instance of the same class.
+ * Concrete colour panels for the match and no-match operators, differing in operator caption and
+ * in the predicate (no-match negates match); Clone makes a new instance of the same class.
  */
 using System;
+using System.ComponentModel;
+using ExplorerFramework;
 
 namespace MaxCustomControls.AdvancedSearch
 {
@@ -22,6 +24,11 @@ namespace MaxCustomControls.AdvancedSearch
             prototype.CurrentValue = this.CurrentValue;
             return prototype;
         }
+
+        public override Predicate<TraversalNode> CreatePredicate(PropertyDescriptor property)
+        {
+            return CreateMatchPredicate(property);
+        }
         #endregion // ComparisonColorBase Members
     }
 
@@ -38,6 +45,16 @@ namespace MaxCustomControls.AdvancedSearch
             ComparisonColorNotMatch prototype = new ComparisonColorNotMatch();
             prototype.CurrentValue = this.CurrentValue;
             return prototype;
+        }
+
+        public override Predicate<TraversalNode> CreatePredicate(PropertyDescriptor property)
+        {
+            Predicate<TraversalNode> matchPredicate = CreateMatchPredicate(property);
+            if( null == matchPredicate )
+            {
+                return null;
+            }
+            return node => !matchPredicate(node);
         }
         #endregion // ComparisonColorBase Members
     }

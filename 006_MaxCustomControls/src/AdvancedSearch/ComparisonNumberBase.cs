@@ -2,10 +2,12 @@
  * Value editor for numeric properties: one spin editor built for the numeric type passed to the
  * constructor, which holds its value as a decimal. CurrentValue and the text form both go through
  * that decimal, while SpecificTypeValue gives subclasses the editor's value in the numeric type
- * itself.
+ * itself, and CreateComparePredicate compares node values with it in that type.
  */
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
+using ExplorerFramework;
 
 namespace MaxCustomControls.AdvancedSearch
 {
@@ -66,6 +68,23 @@ namespace MaxCustomControls.AdvancedSearch
         protected Object SpecificTypeValue
         {
             get { return mSpinNumber.SpecificTypeValue; }
+        }
+
+        /// <summary>
+        /// True for nodes whose value, converted to the number type, compares with the reference
+        /// value (taken when the predicate is made) so that accept holds for the CompareTo result;
+        /// a node without a number value never passes. Null when there is no property.
+        /// </summary>
+        protected Predicate<TraversalNode> CreateComparePredicate(PropertyDescriptor property, Predicate<int> accept)
+        {
+            if( null == property )
+            {
+                return null;
+            }
+            IComparable reference = (IComparable)SpecificTypeValue;
+            Type numberType = mNumberType;
+            return node => property.GetValue(node) is IConvertible value
+                && accept(((IComparable)Convert.ChangeType(value, numberType)).CompareTo(reference));
         }
 
         #endregion // Protected Members

@@ -3,6 +3,8 @@
  * same numeric type and carries the same value.
  */
 using System;
+using System.ComponentModel;
+using ExplorerFramework;
 
 namespace MaxCustomControls.AdvancedSearch
 {
@@ -17,6 +19,11 @@ namespace MaxCustomControls.AdvancedSearch
             var prototype = new ComparisonNumberEqual(PropertyType);
             prototype.CurrentValue = this.CurrentValue;
             return prototype;
+        }
+
+        public override Predicate<TraversalNode> CreatePredicate(PropertyDescriptor property)
+        {
+            return CreateComparePredicate(property, order => order == 0);
         }
     }
 }

@@ -3,7 +3,8 @@
  * value, both built for the number type passed to the constructor. CurrentValue reads and writes
  * the pair as a two-element array. ParseSerializedValueText and GetSerializedValueText turn that
  * pair into text joined by the reference-value separator and back. Clone rebuilds the control with
- * the same number type and hands over the pair through CurrentValue.
+ * the same number type and hands over the pair through CurrentValue. The predicate keeps values from
+ * the lower to the upper value, both included; a lower value above the upper one is an invalid range.
  */
 using System;
 using System.ComponentModel;
@@ -11,6 +12,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using ExplorerFramework;
 
 namespace MaxCustomControls.AdvancedSearch
 {
@@ -76,6 +78,32 @@ namespace MaxCustomControls.AdvancedSearch
 			lClone.CurrentValue = this.CurrentValue;
 
 			return lClone;
+		}
+
+		/// <summary>
+		/// True for nodes whose value, in the number type, lies from the lower to the upper value,
+		/// both included. Null (no predicate: an invalid condition) when there is no property or
+		/// the lower value is above the upper one.
+		/// </summary>
+		public override Predicate<TraversalNode> CreatePredicate(PropertyDescriptor property)
+		{
+			IComparable lFrom = (IComparable)mSpinFrom.SpecificTypeValue;
+			IComparable lTo = (IComparable)mSpinTo.SpecificTypeValue;
+			if (property == null || lFrom.CompareTo(lTo) > 0)
+			{
+				return null;
+			}
+			Type lNumberType = mNumberType;
+			return node =>
+			{
+				IConvertible lValue = property.GetValue(node) as IConvertible;
+				if (lValue == null)
+				{
+					return false;
+				}
+				IComparable lNumber = (IComparable)Convert.ChangeType(lValue, lNumberType);
+				return lNumber.CompareTo(lFrom) >= 0 && lNumber.CompareTo(lTo) <= 0;
+			};
 		}
 
 		/// <summary>

@@ -1,8 +1,10 @@
 /*
- * Greater-than number condition: it only supplies its operator text and a Clone that rebuilds the
+ * Greater-than number condition: it supplies its operator text, its predicate and a Clone that rebuilds the
  * control with the same property type and hands over the current value through CurrentValue.
  */
 using System;
+using System.ComponentModel;
+using ExplorerFramework;
 
 namespace MaxCustomControls.AdvancedSearch
 {
@@ -29,6 +31,11 @@ namespace MaxCustomControls.AdvancedSearch
 			lClone.CurrentValue = CurrentValue;
 
 			return lClone;
+		}
+
+		public override Predicate<TraversalNode> CreatePredicate(PropertyDescriptor property)
+		{
+			return CreateComparePredicate(property, order => order > 0);
 		}
 	}
 }

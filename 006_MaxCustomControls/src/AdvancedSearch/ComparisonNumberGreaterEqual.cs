@@ -1,9 +1,11 @@
 /*
- * Greater-than-or-equal number condition; beyond the shared number behaviour it supplies only its
- * operator text and a Clone built with the same property type that then receives this control's
+ * Greater-than-or-equal number condition; beyond the shared number behaviour it supplies its
+ * operator text, its predicate and a Clone built with the same property type that then receives this control's
  * CurrentValue.
  */
 using System;
+using System.ComponentModel;
+using ExplorerFramework;
 
 namespace MaxCustomControls.AdvancedSearch
 {
@@ -30,6 +32,11 @@ namespace MaxCustomControls.AdvancedSearch
 			lClone.CurrentValue = CurrentValue;
 
 			return lClone;
+		}
+
+		public override Predicate<TraversalNode> CreatePredicate(PropertyDescriptor property)
+		{
+			return CreateComparePredicate(property, order => order >= 0);
 		}
 	}
 }

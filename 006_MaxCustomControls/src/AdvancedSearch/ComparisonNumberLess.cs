@@ -3,6 +3,8 @@
  * instance for the same property type and assigns this control's CurrentValue to it.
  */
 using System;
+using System.ComponentModel;
+using ExplorerFramework;
 
 namespace MaxCustomControls.AdvancedSearch
 {
@@ -29,6 +31,11 @@ namespace MaxCustomControls.AdvancedSearch
 			lClone.CurrentValue = CurrentValue;
 
 			return lClone;
+		}
+
+		public override Predicate<TraversalNode> CreatePredicate(PropertyDescriptor property)
+		{
+			return CreateComparePredicate(property, order => order < 0);
 		}
 	}
 }

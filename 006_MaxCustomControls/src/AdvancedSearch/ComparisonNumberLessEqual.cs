@@ -1,8 +1,10 @@
 /*
- * Less-than-or-equal number condition; it supplies only the operator text and a Clone that
+ * Less-than-or-equal number condition; it supplies the operator text, its predicate and a Clone that
  * rebuilds the control for the same property type and sets its CurrentValue from this one.
  */
 using System;
+using System.ComponentModel;
+using ExplorerFramework;
 
 namespace MaxCustomControls.AdvancedSearch
 {
@@ -29,6 +31,11 @@ namespace MaxCustomControls.AdvancedSearch
 			lClone.CurrentValue = CurrentValue;
 
 			return lClone;
+		}
+
+		public override Predicate<TraversalNode> CreatePredicate(PropertyDescriptor property)
+		{
+			return CreateComparePredicate(property, order => order <= 0);
 		}
 	}
 }

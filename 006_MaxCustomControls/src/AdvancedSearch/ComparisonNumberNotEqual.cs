@@ -1,8 +1,10 @@
 /*
- * Not-equal number condition: it adds only its operator text and a Clone that creates a new
+ * Not-equal number condition: it adds its operator text, its predicate and a Clone that creates a new
  * instance for the same property type, then assigns this control's CurrentValue to it.
  */
 using System;
+using System.ComponentModel;
+using ExplorerFramework;
 
 namespace MaxCustomControls.AdvancedSearch
 {
@@ -29,6 +31,11 @@ namespace MaxCustomControls.AdvancedSearch
 			lClone.CurrentValue = CurrentValue;
 
 			return lClone;
+		}
+
+		public override Predicate<TraversalNode> CreatePredicate(PropertyDescriptor property)
+		{
+			return CreateComparePredicate(property, order => order != 0);
 		}
 	}
 }

@@ -1,10 +1,14 @@
 /*
  * Shared base for the string conditions: one text box holds the single reference value, offered as
- * a one-element CurrentValue array and as display and serialized text. Subclasses add only their
- * operator text and Clone.
+ * a one-element CurrentValue array and as display and serialized text. Subclasses add their
+ * operator text, Clone and predicate; CreateTextPredicate tests node values as text, ignoring case
+ * as the explorers' find does by default.
  */
 using System;
+using System.ComponentModel;
+using System.Text.RegularExpressions;
 using DevExpress.XtraEditors;
+using ExplorerFramework;
 
 namespace MaxCustomControls.AdvancedSearch
 {
@@ -82,6 +86,37 @@ namespace MaxCustomControls.AdvancedSearch
 		}
 
 		#endregion
+
+		/// <summary>
+		/// A predicate handing match each node's value as text (null as empty text, other types such
+		/// as enums by their string form) and the reference text taken now; null when there is no
+		/// property.
+		/// </summary>
+		protected Predicate<TraversalNode> CreateTextPredicate(PropertyDescriptor property, Func<string, string, bool> match)
+		{
+			if (property == null)
+			{
+				return null;
+			}
+			string lReference = DisplayValueText;
+			return node => match(Convert.ToString(property.GetValue(node)), lReference);
+		}
+
+		/// <summary>
+		/// The reference text as a regular expression ignoring case, or null when it does not parse:
+		/// such a condition is invalid and builds no predicate.
+		/// </summary>
+		protected Regex CreateRegex()
+		{
+			try
+			{
+				return new Regex(DisplayValueText, RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
+			}
+			catch (ArgumentException)
+			{
+				return null;
+			}
+		}
 
 		#region Component Designer generated code
 

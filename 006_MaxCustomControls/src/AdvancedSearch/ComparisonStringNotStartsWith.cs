@@ -1,7 +1,11 @@
 /*
- * Does-not-start-with string condition; it supplies only its operator text and a Clone that makes
+ * Does-not-start-with string condition; it supplies its operator text, its predicate and a Clone that makes
  * a new instance and copies this control's CurrentValue onto it.
  */
+using System;
+using System.ComponentModel;
+using ExplorerFramework;
+
 namespace MaxCustomControls.AdvancedSearch
 {
 	internal sealed class ComparisonStringNotStartsWith : ComparisonStringBase
@@ -25,6 +29,11 @@ namespace MaxCustomControls.AdvancedSearch
 			lClone.CurrentValue = CurrentValue;
 
 			return lClone;
+		}
+
+		public override Predicate<TraversalNode> CreatePredicate(PropertyDescriptor property)
+		{
+			return CreateTextPredicate(property, (value, reference) => !value.StartsWith(reference, StringComparison.OrdinalIgnoreCase));
 		}
 
 		#endregion

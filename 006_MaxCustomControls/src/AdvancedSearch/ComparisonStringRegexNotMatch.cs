@@ -2,6 +2,11 @@
  * Regex-does-not-match string condition; it supplies its operator text and a Clone that gives a
  * new instance this control's CurrentValue.
  */
+using System;
+using System.ComponentModel;
+using System.Text.RegularExpressions;
+using ExplorerFramework;
+
 namespace MaxCustomControls.AdvancedSearch
 {
 	internal sealed class ComparisonStringRegexNotMatch : ComparisonStringBase
@@ -22,6 +27,12 @@ namespace MaxCustomControls.AdvancedSearch
 			lClone.CurrentValue = CurrentValue;
 
 			return lClone;
+		}
+
+		public override Predicate<TraversalNode> CreatePredicate(PropertyDescriptor property)
+		{
+			Regex lRegex = CreateRegex();
+			return lRegex == null ? null : CreateTextPredicate(property, (value, reference) => !lRegex.IsMatch(value));
 		}
 
 		#endregion

@@ -2,6 +2,10 @@
  * Starts-with string condition; its Clone uses an object initializer to give the new instance this
  * control's CurrentValue.
  */
+using System;
+using System.ComponentModel;
+using ExplorerFramework;
+
 namespace MaxCustomControls.AdvancedSearch
 {
 	internal sealed class ComparisonStringStartsWith : ComparisonStringBase
@@ -19,6 +23,11 @@ namespace MaxCustomControls.AdvancedSearch
 		public override ComparisonControlPrototypeBase Clone()
 		{
 			return new ComparisonStringStartsWith { CurrentValue = CurrentValue };
+		}
+
+		public override Predicate<TraversalNode> CreatePredicate(PropertyDescriptor property)
+		{
+			return CreateTextPredicate(property, (value, reference) => value.StartsWith(reference, StringComparison.OrdinalIgnoreCase));
 		}
 
 		#endregion

@@ -1,7 +1,11 @@
 /*
- * Contains-substring string condition: it supplies only its operator text and a Clone that
+ * Contains-substring string condition: it supplies its operator text, its predicate and a Clone that
  * constructs a new instance and assigns this control's CurrentValue to it.
  */
+using System;
+using System.ComponentModel;
+using ExplorerFramework;
+
 namespace MaxCustomControls.AdvancedSearch
 {
 	internal sealed class ComparisonSubstringMatch : ComparisonStringBase
@@ -25,6 +29,11 @@ namespace MaxCustomControls.AdvancedSearch
 			lClone.CurrentValue = CurrentValue;
 
 			return lClone;
+		}
+
+		public override Predicate<TraversalNode> CreatePredicate(PropertyDescriptor property)
+		{
+			return CreateTextPredicate(property, (value, reference) => value.IndexOf(reference, StringComparison.OrdinalIgnoreCase) >= 0);
 		}
 
 		#endregion

@@ -2,6 +2,10 @@
  * Does-not-contain-substring string condition; it adds its operator text and a Clone that creates
  * a new instance, then sets its CurrentValue from this control.
  */
+using System;
+using System.ComponentModel;
+using ExplorerFramework;
+
 namespace MaxCustomControls.AdvancedSearch
 {
 	internal sealed class ComparisonSubstringNotMatch : ComparisonStringBase
@@ -25,6 +29,11 @@ namespace MaxCustomControls.AdvancedSearch
 			lClone.CurrentValue = CurrentValue;
 
 			return lClone;
+		}
+
+		public override Predicate<TraversalNode> CreatePredicate(PropertyDescriptor property)
+		{
+			return CreateTextPredicate(property, (value, reference) => value.IndexOf(reference, StringComparison.OrdinalIgnoreCase) < 0);
 		}
 
 		#endregion

@@ -289,6 +289,8 @@ namespace MaxCustomControls.AdvancedSearch
 			}
 		}
 
+		public Predicate<TraversalNode> Predicate => mComparisonControl?.CreatePredicate(mCurrentProperty);
+
 		#endregion
 
 		#region IEquatable<Condition> Members

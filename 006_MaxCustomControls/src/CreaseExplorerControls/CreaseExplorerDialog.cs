@@ -14,7 +14,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using static CSharpUtilities.UserInterfaceUtilities;
-using CSharpUtilities.MessagingUtilities;
 using CSharpUtilities;
 using ExplorerFramework;
 using MaxCreaseBindings;

@@ -42,7 +42,7 @@ namespace MaxCustomControls.CreaseExplorerControls {
         /// <summary>
         /// Create state object to match the current setup.
         /// </summary>
-        protected override ExplorerFramework.ExplorerCustomizationState CreateState() {
+        protected override ExplorerCustomizationState CreateState() {
             // Passes the current number of visible columns as the state's column count.
             return new SceneCreaseExplorerState(TreeList.VisibleColumns.Count);
         }
@@ -50,7 +50,7 @@ namespace MaxCustomControls.CreaseExplorerControls {
         /// <summary>
         /// Saves the composite state of the control.
         /// </summary>
-        public override CustomizationSystem.ICustomizationState SaveState() {
+        public override ICustomizationState SaveState() {
             // The base fills in the common settings; this adds the sort strategy and object-node
             // display, read live from the traversal policy. If the base result is not a
             // SceneCreaseExplorerState, null is returned.
@@ -68,7 +68,7 @@ namespace MaxCustomControls.CreaseExplorerControls {
         /// </summary>
         /// <param name="aState"></param>
         /// <returns></returns>
-        public override bool LoadState(CustomizationSystem.ICustomizationState aState) {
+        public override bool LoadState(ICustomizationState aState) {
             // Base settings are applied first; a null state or a failed base load stops here with
             // false.
             if (aState == null || !base.LoadState(aState)) {

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
+using ExplorerFramework;
 using MaxCustomControls.AdvancedSearch;
 using SceneExplorer;
 
@@ -119,6 +120,21 @@ namespace MaxCustomControls.SceneExplorerControls
 			{
 				return (mComboboxObjectTypes.SelectedItem);
 			}
+		}
+
+		/// <summary>
+		/// True for nodes whose object type is the selected one (the registered types are single
+		/// instances). Null when there is no property or no type is selected.
+		/// </summary>
+		protected Predicate<TraversalNode> CreateIsPredicate (PropertyDescriptor property)
+		{
+			object selectedObjectType = SelectedItem;
+			if (property == null || selectedObjectType == null)
+			{
+				return null;
+			}
+
+			return node => Equals (property.GetValue (node), selectedObjectType);
 		}
 
 		#endregion

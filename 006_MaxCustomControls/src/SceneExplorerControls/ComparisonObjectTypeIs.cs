@@ -1,3 +1,6 @@
+using System;
+using System.ComponentModel;
+using ExplorerFramework;
 using MaxCustomControls.AdvancedSearch;
 
 
@@ -34,6 +37,11 @@ namespace MaxCustomControls.SceneExplorerControls
 			return new ComparisonObjectTypeIs () { CurrentValue = this.CurrentValue };
 		}
 
+
+		public override Predicate<TraversalNode> CreatePredicate (PropertyDescriptor property)
+		{
+			return CreateIsPredicate (property);
+		}
 		#endregion
 	}
 }

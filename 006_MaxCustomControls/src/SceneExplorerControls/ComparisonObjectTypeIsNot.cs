@@ -1,3 +1,6 @@
+using System;
+using System.ComponentModel;
+using ExplorerFramework;
 using MaxCustomControls.AdvancedSearch;
 
 
@@ -32,6 +35,13 @@ namespace MaxCustomControls.SceneExplorerControls
 			// The copy starts on the first registered type and then takes this instance's
 			// selection.
 			return new ComparisonObjectTypeIsNot () { CurrentValue = this.CurrentValue };
+		}
+
+		public override Predicate<TraversalNode> CreatePredicate (PropertyDescriptor property)
+		{
+			Predicate<TraversalNode> isPredicate = CreateIsPredicate (property);
+
+			return (isPredicate == null ? null : (Predicate<TraversalNode>) (node => !isPredicate (node)));
 		}
 		#endregion
 	}

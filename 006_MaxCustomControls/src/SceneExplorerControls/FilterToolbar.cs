@@ -10,7 +10,6 @@ namespace MaxCustomControls.SceneExplorerControls
     using CSharpUtilities;
     using ExplorerFramework;
     using ManagedServices;
-    using SceneExplorerContracts;
     using SceneExplorer;
     using MaxCustomControls.AdvancedSearch;
 

@@ -40,7 +40,7 @@ namespace MaxCustomControls.SceneExplorerControls
 		public CSharpUtilities.MultiIcon HiddenIcon { get { return mHiddenIcon; } }
 	}
 
-	class SceneExplorerFilterToolbar : FilterToolbar
+	class SceneExplorerFilterToolbar : MaxCustomControls.FilterToolbar
 	{
 		public SceneExplorerFilterToolbar(FilterDescriptionRegistry filterDescriptionRegistry)
 			: base(filterDescriptionRegistry)

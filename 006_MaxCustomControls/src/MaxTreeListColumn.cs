@@ -1,0 +1,14 @@
+/*
+ * Column of a MaxTreeList, created by MaxTreeListColumnCollection.
+ */
+using DevExpress.XtraTreeList.Columns;
+
+namespace MaxCustomControls
+{
+    public class MaxTreeListColumn : TreeListColumn
+    {
+        public MaxTreeListColumn()
+        {
+        }
+    }
+}
