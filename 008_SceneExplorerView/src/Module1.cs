@@ -69,7 +69,7 @@ internal unsafe partial class Module1
     public static extern unsafe void* _getFiberPtrId();
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl(MethodImplOptions.Unmanaged),
         SuppressUnmanagedCodeSecurity
     ]
@@ -82,119 +82,119 @@ internal unsafe partial class Module1
     public static extern void __security_init_cookie();
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl(MethodImplOptions.Unmanaged),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern void Sleep(uint p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl(MethodImplOptions.Unmanaged),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern void ThrowModuleLoadException(string p0, Exception p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl(MethodImplOptions.Unmanaged),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern void ThrowModuleLoadException(string p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl(MethodImplOptions.Unmanaged),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern void RaiseModuleLoadFailure();
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl(MethodImplOptions.Unmanaged),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern void ThrowNestedModuleLoadException(Exception p0, Exception p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl(MethodImplOptions.Unmanaged),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern void AddUnloadHandler(EventHandler p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl(MethodImplOptions.Unmanaged),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern void _cexit();
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl(MethodImplOptions.Unmanaged),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe void StdStringDestroy(std.o* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl(MethodImplOptions.Unmanaged),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe sbyte* StdStringCStr(std.o* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl(MethodImplOptions.Unmanaged),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe void* @new(ulong p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl(MethodImplOptions.Unmanaged),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe void delete(void* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl(MethodImplOptions.Unmanaged),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe void DeleteArray(void* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl(MethodImplOptions.Unmanaged),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern void terminate();
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl(MethodImplOptions.Unmanaged),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe void* _encode_pointer(void* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl(MethodImplOptions.Unmanaged),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe void* _decode_pointer(void* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl(MethodImplOptions.Unmanaged),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe void* _encoded_null();
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl(MethodImplOptions.Unmanaged),
         SuppressUnmanagedCodeSecurity
     ]
@@ -318,14 +318,14 @@ internal unsafe partial class Module1
     MaxSDK.AssetManagement.AssetId* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe Point2* Point2Construct( Point2* p0, Point2* p1 );
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -333,56 +333,56 @@ internal unsafe partial class Module1
     public static extern unsafe bool FPMixinInterfaceRegisterNotifyCallback( FPMixinInterface* p0, InterfaceNotifyCallback* p1 );
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe CStr* CStrConstruct( CStr* p0, CStr* p1 );
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe void CStrDestroy(CStr* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe void ReleaseBlock(void* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe void ReleaseBlockArray(void* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe void zfree(void** p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern int _purecall();
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe int TBDelete(TabHdr** p0, int p1, int p2, int p3);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -390,7 +390,7 @@ internal unsafe partial class Module1
     Interface_ID* p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -398,21 +398,21 @@ internal unsafe partial class Module1
     BaseInterfaceServer* p0, Interface_ID* p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe int BaseInterfaceServerNumInterfaces(BaseInterfaceServer* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe BaseInterface* BaseInterfaceServerGetInterfaceAt(BaseInterfaceServer* p0, int p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -420,7 +420,7 @@ internal unsafe partial class Module1
     FPValue* p3, FPParams* p4);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -428,56 +428,56 @@ internal unsafe partial class Module1
     FPParams* p3);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe short FPInterfaceFindFn(FPInterface* p0, sbyte* p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe int FPInterfaceIsEnabled(FPInterface* p0, short p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe int FPInterfaceIsChecked(FPInterface* p0, short p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe int FPInterfaceIsVisible(FPInterface* p0, short p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe short FPInterfaceGetIsEnabledId(FPInterface* p0, short p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe short FPInterfaceGetIsCheckedId(FPInterface* p0, short p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe short FPInterfaceGetIsVisibleId(FPInterface* p0, short p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -532,7 +532,7 @@ internal unsafe partial class Module1
     public static extern unsafe void FPStaticInterfaceDestroy(FPStaticInterface* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -553,7 +553,7 @@ internal unsafe partial class Module1
     FPStaticInterface* p0, uint p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -561,7 +561,7 @@ internal unsafe partial class Module1
     MAXScriptException* p0, MAXScriptException* p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -575,14 +575,14 @@ internal unsafe partial class Module1
     public static extern unsafe FPValue* FPValueTabAt(ar* p0, long p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe std.o* StdStringConstruct(std.o* p0, sbyte* p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -590,7 +590,7 @@ internal unsafe partial class Module1
     _s__ThrowInfo* p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -598,28 +598,28 @@ internal unsafe partial class Module1
     Value* p2, ValueMetaClass* p3);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe void TypeErrorDestroy(TypeError* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe CStr* CStrConstruct(CStr* p0, sbyte* p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe CStr* CStrConstruct(CStr* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -627,14 +627,14 @@ internal unsafe partial class Module1
     CStr* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe void* AllocateBlock(ulong p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -643,21 +643,21 @@ internal unsafe partial class Module1
     [MarshalAs(UnmanagedType.U1)] bool p3);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe MaxSDK.Util.Path* PathConstruct( MaxSDK.Util.Path* p0, CStr* p1 );
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe void PathDestroy(MaxSDK.Util.Path* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -665,7 +665,7 @@ internal unsafe partial class Module1
     public static extern unsafe bool PathIsEmpty(MaxSDK.Util.Path* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -674,42 +674,42 @@ internal unsafe partial class Module1
     sbyte* p6);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe void FPInterfaceDescInit( FPInterfaceDesc* p0 );
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe void FPInterfaceDescEnableActions( FPInterfaceDesc* p0, int p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe HINSTANCE__* FPInterfaceDescGetHInstance( FPInterfaceDesc* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe sbyte* FPInterfaceDescGetResourceString(FPInterfaceDesc* p0, long p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe sbyte* CStrConstData( CStr* p0 );
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -809,21 +809,21 @@ internal unsafe partial class Module1
     SceneExplorerActionTable* p0, uint p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe CStr* CStrAssign(CStr* p0, sbyte* p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe sbyte* GetResourceString(HINSTANCE__* p0, uint p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -831,112 +831,112 @@ internal unsafe partial class Module1
     CStr* p3);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe void ActionTableDestroy(ActionTable* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe HACCEL__* ActionTableGetHAccel(ActionTable* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe void ActionTableSetHAccel(ActionTable* p0, HACCEL__* p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe HACCEL__* ActionTableGetDefaultHAccel(ActionTable* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe void ActionTableSetDefaultHAccel(ActionTable* p0, HACCEL__* p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe CStr* ActionTableGetName(ActionTable* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe uint ActionTableGetId(ActionTable* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe uint ActionTableGetContextId(ActionTable* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe ActionCallback* ActionTableGetCallback(ActionTable* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe void ActionTableSetCallback(ActionTable* p0, ActionCallback* p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe int ActionTableCount(ActionTable* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe ActionItem* ActionTableItemAt(ActionTable* p0, int p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe ActionItem* ActionTableGetAction(ActionTable* p0, int p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe ActionItem* ActionTableRemoveAction(ActionTable* p0, int p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe void ActionTableAppendAction(ActionTable* p0, ActionItem* p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -944,7 +944,7 @@ internal unsafe partial class Module1
     ActionItem* p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -952,14 +952,14 @@ internal unsafe partial class Module1
     CStr* p2);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe int ActionTableGetMenuText(ActionTable* p0, int p1, CStr* p2);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -967,14 +967,14 @@ internal unsafe partial class Module1
     CStr* p2);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe void ActionTableGetCategoryText(ActionTable* p0, int p1, CStr* p2);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -982,14 +982,14 @@ internal unsafe partial class Module1
     CStr* p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe MaxIcon* ActionTableGetIcon(ActionTable* p0, int p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -997,7 +997,7 @@ internal unsafe partial class Module1
     ActionDescription* p3, HINSTANCE__* p4);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -1005,14 +1005,14 @@ internal unsafe partial class Module1
     tagACCEL p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe void ActionTableAssignKey( ActionTable* p0, int p1, tagACCEL p2);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -1020,7 +1020,7 @@ internal unsafe partial class Module1
     tagACCEL p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -1028,7 +1028,7 @@ internal unsafe partial class Module1
     ActionTable* p0, Interface_ID* p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -1036,7 +1036,7 @@ internal unsafe partial class Module1
     ActionTable* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -1044,7 +1044,7 @@ internal unsafe partial class Module1
     Interface_ID* p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -1052,21 +1052,21 @@ internal unsafe partial class Module1
     ActionTable* p0, Interface_ID* p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe sbyte* ActionTableGetInternalName( ActionTable* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe Interface* GetCOREInterface();
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -1074,7 +1074,7 @@ internal unsafe partial class Module1
     ActionCallback* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -1082,7 +1082,7 @@ internal unsafe partial class Module1
     ActionCallback* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -1110,14 +1110,14 @@ internal unsafe partial class Module1
     public static extern unsafe void FilterListBaseDestroy(bs* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe IPathConfigMgr* GetPathConfigManager();
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -1125,7 +1125,7 @@ internal unsafe partial class Module1
     MaxSDK.Util.Path* p0, sbyte* p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -1133,7 +1133,7 @@ internal unsafe partial class Module1
     MaxSDK.Util.Path* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -1141,7 +1141,7 @@ internal unsafe partial class Module1
     sbyte* p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -1149,7 +1149,7 @@ internal unsafe partial class Module1
     MaxSDK.Util.Path* p0, MaxSDK.Util.Path* p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -1157,7 +1157,7 @@ internal unsafe partial class Module1
     MaxSDK.Util.Path* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -1165,14 +1165,14 @@ internal unsafe partial class Module1
     FilterList* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe void FilterListAppend(FilterList* p0, sbyte* p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -1186,84 +1186,84 @@ internal unsafe partial class Module1
     CStr* p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe std.o* StdStringConstruct(std.o* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe sbyte* StdStringData(std.o* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe int ScreenToClient( HWND__* p0, tagPOINT* p1 );
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe int GetWindowRect( HWND__* p0, tagRECT* p1 );
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe Interface10* GetCOREInterface10();
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe int FindNextFileA( void* p0, _WIN32_FIND_DATAA* p1 );
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe IActionItemToggleManager* GetActionItemToggleManager();
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe sbyte* CStrCharData(CStr* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe CStr* CStrConcat(CStr* p0, CStr* p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe int FindClose(void* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe HWND__* SetParent( HWND__* p0, HWND__* p1 );
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -1271,7 +1271,7 @@ internal unsafe partial class Module1
     MaxSDK.Util.Path* p0);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
@@ -1279,35 +1279,35 @@ internal unsafe partial class Module1
     CStr* p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe void* FindFirstFileA( sbyte* p0, _WIN32_FIND_DATAA* p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe int SetWindowLongA( HWND__* p0, int p1, int p2 );
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe HWND__* GetAncestor( HWND__* p0, uint p1);
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]
     public static extern unsafe int IsWindow( HWND__* p0 );
 
     [
-        DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
+        DllImport("SceneExplorerView", SetLastError = true, CallingConvention = CallingConvention.Cdecl),
         MethodImpl( MethodImplOptions.Unmanaged ),
         SuppressUnmanagedCodeSecurity
     ]

@@ -72,6 +72,10 @@ namespace SceneExplorer
         {
             AddProperty(NameProperty.Create());
             AddProperty(ObjectTypeProperty.Create());
+            AddProperty(HiddenProperty.Create());
+            AddProperty(FrozenProperty.Create());
+            AddProperty(RenderableProperty.Create());
+            AddProperty(DisplayAsBoxProperty.Create());
         }
 
         public static SceneExplorerPropertyRegistry GetInstance()

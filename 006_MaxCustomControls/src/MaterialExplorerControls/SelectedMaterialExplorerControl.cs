@@ -28,7 +28,7 @@ namespace MaxCustomControls.MaterialExplorerControls
         {
             if (DataFacade != null)
             {
-                DataFacade.FilterModel.AddFilter(IsOutsideShownItems);
+                DataFacade.FilterModel.EnableFilter(IsOutsideShownItems);
             }
         }
 

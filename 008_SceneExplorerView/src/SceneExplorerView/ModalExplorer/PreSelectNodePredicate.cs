@@ -17,5 +17,13 @@ internal class PreSelectNodePredicate
   {
     m_policy = policy;
   }
+
+  /// <summary>
+  /// A node starts selected in the modal explorer when its object is selected in the scene.
+  /// </summary>
+  public bool Evaluate(TraversalNode node)
+  {
+    return MaxExplorerBindings.ExplorerUtilities.IsNodeSelectedInScene(node);
+  }
 }
 }
