@@ -32,8 +32,8 @@ namespace MaxCustomControls.CommandSystem
         public CommandMenuItem(Command command)
             : base((command != null) ? command.Name : "")
         {
-            this.mCommand = command;
             this.InitializeComponent();
+            this.Command = command;
             // Clicks go through ProgressDialog.ExecuteCommand rather than calling the command
             // directly.
             this.Click += new EventHandler(this.ExecuteCommand);
@@ -68,7 +68,28 @@ namespace MaxCustomControls.CommandSystem
             {
                 return this.mCommand;
             }
-            set { this.mCommand = value; this.Text = (value != null) ? value.Name : ""; }
+            set
+            {
+                // A checkable command's state shows as the item's check mark, as on a tool bar button.
+                ICheckable checkable = this.mCommand as ICheckable;
+                if (checkable != null)
+                {
+                    checkable.CheckedChanged -= this.HandleCheckedChanged;
+                }
+                this.mCommand = value;
+                this.Text = (value != null) ? value.Name : "";
+                checkable = value as ICheckable;
+                if (checkable != null)
+                {
+                    checkable.CheckedChanged += this.HandleCheckedChanged;
+                }
+                this.Checked = checkable != null && checkable.Checked;
+            }
+        }
+
+        private void HandleCheckedChanged(object sender, EventArgs e)
+        {
+            this.Checked = ((ICheckable)sender).Checked;
         }
 
 

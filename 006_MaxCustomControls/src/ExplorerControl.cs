@@ -90,12 +90,18 @@ namespace MaxCustomControls
             mTreeList.DataFacade = mDataFacade;
             mTreeList.SelectionChanged += HandleTreeListSelectionChanged;
             mTreeList.CellValueChanged += HandleTreeListCellValueChanged;
+            mTreeList.ShownEditor += HandleTreeListShownEditor;
             mTreeList.KeyDown += HandleTreeListKeyDown;
             mTreeList.DragOver += HandleTreeListDragOver;
             mTreeList.DragDrop += HandleTreeListDragDrop;
             mStripContainer.ContentPanel.Controls.Add(mTreeList);
 
             mFilterDescriptionRegistry = CreateFilterDescriptionRegistry();
+            // The registry's filters act on the rows through the data facade's filter model.
+            foreach (IFilterItem filter in mFilterDescriptionRegistry.AllFilters)
+            {
+                mDataFacade.FilterModel.AddFilter(filter);
+            }
             mAdvancedFilter = new AdvancedFilter(mDataFacade, CreateComparisonManager());
 
             FindHandler = new QuickRegexFindHandler();
@@ -707,11 +713,23 @@ namespace MaxCustomControls
                 return;
             }
             ExplorerCellValueChangedEventArgs args = new ExplorerCellValueChangedEventArgs();
-            args.FocusedNode = mTreeList.FindTraversalNode(e.Node);
-            args.SelectedNodes = new List<TraversalNode>(GetSelectedNodes(false, false, false));
+            bool edited = e.Node == mEditNode && mEditRows != null;
+            args.FocusedNode = edited ? mEditFocusedRow : mTreeList.FindTraversalNode(e.Node);
+            args.SelectedNodes = new List<TraversalNode>(edited ? mEditRows : GetSelectedNodes(false, false, false));
             args.FocusedProperty = mDataFacade.GetItemProperties().Find(e.Column.FieldName, false);
             args.NewValue = e.Value;
             handler(this, args);
+        }
+
+        /// <summary>
+        /// The rows of an edit are taken when its editor opens: writing the value changes the scene,
+        /// which rebuilds the rows before the change is reported.
+        /// </summary>
+        private void HandleTreeListShownEditor(object sender, EventArgs e)
+        {
+            mEditNode = mTreeList.FocusedNode;
+            mEditFocusedRow = mTreeList.FindTraversalNode(mEditNode);
+            mEditRows = GetSelectedNodes(false, false, false);
         }
 
         private TraversalNode FindNodeAt(int screenX, int screenY)
@@ -986,6 +1004,9 @@ namespace MaxCustomControls
         private bool mEditingEnabled = true;
         private bool mSelectChildren;
         private bool mSelectingChildren;
+        private TreeListNode mEditNode;
+        private TraversalNode mEditFocusedRow;
+        private TraversalNode[] mEditRows;
         private bool mAutoExpand;
 
         #endregion

@@ -30,7 +30,6 @@ namespace Host
 		private static readonly bool sCreaseSet = Add("crease-set", "<object> <crease> Name|Value <value>: edits a crease in the scene", SetSceneCrease);
 
 		private static Form sCreaseExplorer;
-		private static readonly bool sTmpShot = Add("tmp-shot", "", args => { var b = new System.Drawing.Bitmap(CreaseExplorer.Width, CreaseExplorer.Height); CreaseExplorer.DrawToBitmap(b, new System.Drawing.Rectangle(0, 0, b.Width, b.Height)); b.Save(args[0]); return true; });
 
 		private static Form CreaseExplorer
 		{
@@ -194,3 +193,4 @@ namespace Host
 		}
 	}
 }
+

@@ -1,10 +1,11 @@
 /*
  * The explorer's advanced filter: a list of search conditions, matched all or any, that hides the
- * rows failing them while it is enabled. It is one filter item of the data facade's filter model.
- * ShowModal edits the conditions in a dialog; Valid is true while there is at least one condition,
- * and Enabled can only be switched on while it is valid. EnabledChanged and ValidChanged report
- * the two flags. The conditions are saved as text with the explorer state (DataSourceText).
- * A plain working shell for now: the advanced-search work fills in the rest.
+ * rows failing them while it is enabled. It is one ConditionListFilterItem of the data facade's
+ * filter model. ShowModal edits copies of the conditions in a dialog (a ConditionListControl);
+ * OK keeps them, Cancel leaves the filter as it was. Valid is true while at least one condition
+ * builds a predicate (an invalid one, such as a regular expression that does not parse, does not
+ * apply), and Enabled can only be switched on while it is valid. EnabledChanged and ValidChanged
+ * report the two flags. The conditions are saved as text with the explorer state (DataSourceText).
  */
 using System;
 using System.Drawing;
@@ -30,7 +31,7 @@ namespace MaxCustomControls.AdvancedSearch
 
         public bool Valid
         {
-            get { return mFilterItem.Conditions != null && mFilterItem.Conditions.Count > 0; }
+            get { return mFilterItem.Conditions.Exists(condition => condition.Predicate != null); }
         }
 
         public bool Enabled
@@ -44,7 +45,9 @@ namespace MaxCustomControls.AdvancedSearch
                     return;
                 }
                 mFilterItem.Enabled = enabled;
-                if (enabled && !mAddedToModel && mDataFacade != null && mDataFacade.FilterModel != null)
+                // Joins the facade's filters the first time it is switched on; the model filters the
+                // rows again on each later change of the item.
+                if (enabled && !mAddedToModel && mDataFacade != null)
                 {
                     mDataFacade.FilterModel.AddFilter(mFilterItem);
                     mAddedToModel = true;
@@ -59,7 +62,7 @@ namespace MaxCustomControls.AdvancedSearch
             set { mFilterItem.MatchAll = value; }
         }
 
-        public Size DialogSize { get; set; } = new Size(600, 400);
+        public Size DialogSize { get; set; } = new Size(660, 300);
         public Point DialogLocation { get; set; } = Point.Empty;
 
         /// <summary>
@@ -77,7 +80,8 @@ namespace MaxCustomControls.AdvancedSearch
         }
 
         /// <summary>
-        /// Edits the conditions in a modal dialog; OK keeps the edited list, Cancel the old one.
+        /// Edits copies of the conditions in a modal dialog; OK keeps the edited list and match
+        /// mode, Cancel the old ones.
         /// </summary>
         public DialogResult ShowModal()
         {
@@ -85,7 +89,7 @@ namespace MaxCustomControls.AdvancedSearch
             {
                 ConditionListControl conditionList = new ConditionListControl(mDataFacade, mComparisonManager);
                 ConditionListDataSource edited = new ConditionListDataSource();
-                edited.AddRange(mFilterItem.Conditions);
+                edited.AddRange(mFilterItem.Conditions.ConvertAll(condition => new Condition(condition)));
                 conditionList.DataSource = edited;
                 conditionList.RefreshDataSource();
                 conditionList.MatchAll = MatchAll;
@@ -97,11 +101,12 @@ namespace MaxCustomControls.AdvancedSearch
                 buttons.Controls.Add(ok);
                 buttons.Controls.Add(cancel);
 
-                form.Text = MaxCustomControlResources.ConfigureAdvancedFilterText;
+                form.Text = MaxCustomControlResources.ConfigureAdvancedFilterText.TrimEnd('.');
                 form.Controls.Add(conditionList);
                 form.Controls.Add(buttons);
                 form.AcceptButton = ok;
                 form.CancelButton = cancel;
+                form.ShowInTaskbar = false;
                 form.Size = DialogSize;
                 if (!DialogLocation.IsEmpty)
                 {

@@ -1,15 +1,18 @@
 /*
- * The "new condition" panel above the condition list: pick a property of the data facade's rows,
- * pick one of the comparisons the comparison manager offers for that property's type, enter the
- * reference value in the comparison's own control, then CreateCondition builds a Condition from the
- * three. ConditionValid is true while a property and a comparison are chosen; ConditionValidChanged
- * reports each change of it. A plain shell for now: the advanced-search work fills in the rest.
+ * The "new condition" panel above the condition list: pick a property of the data facade's rows
+ * (the ones ConditionHelper offers, so a condition saved as text finds its property again), pick one
+ * of the comparisons the comparison manager offers for that property's type, enter the reference
+ * value in the comparison's own control, then CreateCondition builds a Condition from the three.
+ * ConditionValid is true while a property and a comparison are chosen and the comparison builds a
+ * predicate from its value (a regular expression that does not parse does not);
+ * ConditionValidChanged reports each change of it.
  */
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using CSharpUtilities;
+using DevExpress.XtraEditors;
 using ExplorerFramework;
 
 namespace MaxCustomControls.AdvancedSearch
@@ -22,19 +25,11 @@ namespace MaxCustomControls.AdvancedSearch
             mComparisonManager = comparisonManager;
             InitializeComponent();
 
-            if (mDataFacade != null)
+            // Nothing is chosen at first, so the condition starts invalid (the condition list's Add
+            // button starts disabled and follows ConditionValidChanged from there).
+            foreach (PropertyDescriptor property in new ConditionHelper(dataFacade, comparisonManager).PropertyCollection)
             {
-                foreach (PropertyDescriptor property in mDataFacade.GetItemProperties())
-                {
-                    if (mComparisonManager != null && mComparisonManager.GetAvailableComparisons(property.PropertyType).Count > 0)
-                    {
-                        mPropertyCombo.Items.Add(new PropertyItem(property));
-                    }
-                }
-            }
-            if (mPropertyCombo.Items.Count > 0)
-            {
-                mPropertyCombo.SelectedIndex = 0;
+                mPropertyCombo.Items.Add(new PropertyItem(property));
             }
         }
 
@@ -46,33 +41,40 @@ namespace MaxCustomControls.AdvancedSearch
         public event EventHandler<ValueChangedEventArgs<bool>> ConditionValidChanged;
 
         /// <summary>
-        /// Returns null while no property or comparison is chosen.
+        /// A new condition on the chosen property with a copy of the chosen comparison and its
+        /// value; null while the condition is not valid.
         /// </summary>
         public Condition CreateCondition()
         {
-            PropertyItem propertyItem = mPropertyCombo.SelectedItem as PropertyItem;
-            ComparisonControlPrototypeBase comparison = mComparisonCombo.SelectedItem as ComparisonControlPrototypeBase;
-            if (propertyItem == null || comparison == null)
+            UpdateConditionValid();
+            if (!mConditionValid)
             {
                 return null;
             }
 
             Condition condition = new Condition(mDataFacade, mComparisonManager);
-            condition.CurrentProperty = propertyItem.Property;
-            ComparisonControlPrototypeBase comparisonCopy = comparison.Clone();
-            comparisonCopy.CurrentValue = comparison.CurrentValue;
-            condition.ComparisonControl = comparisonCopy;
-            condition.CurrentProperty = propertyItem.Property;
+            condition.CurrentProperty = SelectedProperty;
+            condition.ComparisonControl = SelectedComparison.Clone();
             return condition;
+        }
+
+        private PropertyDescriptor SelectedProperty
+        {
+            get { return (mPropertyCombo.SelectedItem as PropertyItem)?.Property; }
+        }
+
+        private ComparisonControlPrototypeBase SelectedComparison
+        {
+            get { return mComparisonCombo.SelectedItem as ComparisonControlPrototypeBase; }
         }
 
         private void HandlePropertyChanged(object sender, EventArgs e)
         {
+            // The manager hands out fresh comparison panels for the property's type.
             mComparisonCombo.Items.Clear();
-            PropertyItem propertyItem = mPropertyCombo.SelectedItem as PropertyItem;
-            if (propertyItem != null && mComparisonManager != null)
+            if (SelectedProperty != null)
             {
-                foreach (ComparisonControlPrototypeBase comparison in mComparisonManager.GetAvailableComparisons(propertyItem.Property.PropertyType))
+                foreach (ComparisonControlPrototypeBase comparison in mComparisonManager.GetAvailableComparisons(SelectedProperty.PropertyType))
                 {
                     mComparisonCombo.Items.Add(comparison);
                 }
@@ -90,18 +92,45 @@ namespace MaxCustomControls.AdvancedSearch
         private void HandleComparisonChanged(object sender, EventArgs e)
         {
             mValuePanel.Controls.Clear();
-            ComparisonControlPrototypeBase comparison = mComparisonCombo.SelectedItem as ComparisonControlPrototypeBase;
+            ComparisonControlPrototypeBase comparison = SelectedComparison;
             if (comparison != null)
             {
-                comparison.ConditionEditor = this;
+                // The value entered so far moves onto the newly chosen panel when it fits (as
+                // Condition.ChangeComparison does).
+                if (mShownComparison != null && mShownComparison != comparison)
+                {
+                    comparison.CurrentValue = mShownComparison.CurrentValue;
+                }
+                mShownComparison = comparison;
+                if (comparison.ConditionEditor != this)
+                {
+                    comparison.ConditionEditor = this;
+                    // Each value editor of the panel reports its changes, so validity follows the
+                    // value as it is typed.
+                    foreach (Control control in comparison.Controls)
+                    {
+                        BaseEdit edit = control as BaseEdit;
+                        if (edit != null)
+                        {
+                            edit.EditValueChanged += HandleValueChanged;
+                        }
+                    }
+                }
                 comparison.Dock = DockStyle.Fill;
                 mValuePanel.Controls.Add(comparison);
             }
-            SetConditionValid(mPropertyCombo.SelectedItem != null && comparison != null);
+            UpdateConditionValid();
         }
 
-        private void SetConditionValid(bool valid)
+        private void HandleValueChanged(object sender, EventArgs e)
         {
+            UpdateConditionValid();
+        }
+
+        private void UpdateConditionValid()
+        {
+            bool valid = SelectedProperty != null && SelectedComparison != null
+                && SelectedComparison.CreatePredicate(SelectedProperty) != null;
             if (valid == mConditionValid)
             {
                 return;
@@ -119,23 +148,30 @@ namespace MaxCustomControls.AdvancedSearch
             SuspendLayout();
 
             mPropertyCombo.DropDownStyle = ComboBoxStyle.DropDownList;
-            mPropertyCombo.Location = new Point(0, 0);
-            mPropertyCombo.Size = new Size(150, 21);
+            mPropertyCombo.Location = new Point(DPIUtilities.DPIScaleDimension(3), DPIUtilities.DPIScaleDimension(6));
+            mPropertyCombo.Name = "mPropertyCombo";
+            mPropertyCombo.Size = new Size(DPIUtilities.DPIScaleDimension(170), DPIUtilities.DPIScaleDimension(21));
+            mPropertyCombo.TabIndex = 0;
             mPropertyCombo.SelectedIndexChanged += HandlePropertyChanged;
 
             mComparisonCombo.DropDownStyle = ComboBoxStyle.DropDownList;
-            mComparisonCombo.Location = new Point(155, 0);
-            mComparisonCombo.Size = new Size(150, 21);
+            mComparisonCombo.Location = new Point(DPIUtilities.DPIScaleDimension(179), DPIUtilities.DPIScaleDimension(6));
+            mComparisonCombo.Name = "mComparisonCombo";
+            mComparisonCombo.Size = new Size(DPIUtilities.DPIScaleDimension(180), DPIUtilities.DPIScaleDimension(21));
+            mComparisonCombo.TabIndex = 1;
             mComparisonCombo.SelectedIndexChanged += HandleComparisonChanged;
 
-            mValuePanel.Location = new Point(310, 0);
-            mValuePanel.Size = new Size(250, 30);
             mValuePanel.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            mValuePanel.Location = new Point(DPIUtilities.DPIScaleDimension(365), DPIUtilities.DPIScaleDimension(3));
+            mValuePanel.Name = "mValuePanel";
+            mValuePanel.Size = new Size(DPIUtilities.DPIScaleDimension(270), DPIUtilities.DPIScaleDimension(30));
+            mValuePanel.TabIndex = 2;
 
             Controls.Add(mPropertyCombo);
             Controls.Add(mComparisonCombo);
             Controls.Add(mValuePanel);
-            Size = new Size(565, 32);
+            Name = "ConditionEditor";
+            Size = new Size(DPIUtilities.DPIScaleDimension(640), DPIUtilities.DPIScaleDimension(54));
             ResumeLayout(false);
         }
 
@@ -160,6 +196,7 @@ namespace MaxCustomControls.AdvancedSearch
         private ComboBox mPropertyCombo;
         private ComboBox mComparisonCombo;
         private Panel mValuePanel;
+        private ComparisonControlPrototypeBase mShownComparison;
         private bool mConditionValid;
     }
 }

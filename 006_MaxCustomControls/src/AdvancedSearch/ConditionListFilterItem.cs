@@ -42,14 +42,15 @@ namespace MaxCustomControls.AdvancedSearch
         /// <summary>
         /// Returns true for nodes that fail the match. Under MatchAll, a node that passes every
         /// predicate gives false; otherwise one passing predicate gives false. An empty list gives
-        /// false under MatchAll, because All is true, and true otherwise, because Any is false.
+        /// false under MatchAll, because All is true, and true otherwise, because Any is false. A
+        /// condition without a predicate (an invalid one) does not apply.
         /// </summary>
         public override bool Filter(TraversalNode node)
         {
             if (MatchAll)
-                return !Conditions.All(c => c.Predicate(node));
+                return !Conditions.All(c => c.Predicate?.Invoke(node) ?? true);
             else
-                return !Conditions.Any(c => c.Predicate(node));
+                return !Conditions.Any(c => c.Predicate?.Invoke(node) ?? false);
         }
     
         public static readonly string ConditionsPropertyName = "Conditions";

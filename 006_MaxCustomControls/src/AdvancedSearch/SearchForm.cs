@@ -1,8 +1,8 @@
 /*
  * Modal "select by search" dialog: a condition list over the explorer's data facade with OK and
- * Cancel. OK raises SearchFinished with the predicate the listed conditions make (null when the
- * list is empty, which the caller takes as "select nothing"); Cancel closes without raising it.
- * A plain shell for now: the advanced-search work fills in the rest.
+ * Cancel. OK finishes the search: SearchFinished carries the predicate the listed conditions make
+ * with the chosen Match All / Match Any (null when no condition applies, which the caller takes as
+ * "select nothing"), and the form closes; Cancel closes without raising it.
  */
 using System;
 using System.Drawing;
@@ -26,13 +26,21 @@ namespace MaxCustomControls.AdvancedSearch
             return ShowDialog();
         }
 
-        private void HandleOkClick(object sender, EventArgs e)
+        /// <summary>
+        /// Raises SearchFinished with the conditions' predicate.
+        /// </summary>
+        internal void Finish()
         {
             FinishEventHandler handler = SearchFinished;
             if (handler != null)
             {
                 handler(this, new FinishEventArgs(mConditionList.CreatePredicate()));
             }
+        }
+
+        private void HandleOkClick(object sender, EventArgs e)
+        {
+            Finish();
             DialogResult = DialogResult.OK;
             Close();
         }
@@ -44,8 +52,10 @@ namespace MaxCustomControls.AdvancedSearch
             mButtonPanel = new FlowLayoutPanel();
             SuspendLayout();
 
+            mOkButton.Name = "mOkButton";
             mOkButton.Text = "OK";
             mOkButton.Click += HandleOkClick;
+            mCancelButton.Name = "mCancelButton";
             mCancelButton.Text = "Cancel";
             mCancelButton.DialogResult = DialogResult.Cancel;
 
@@ -61,10 +71,11 @@ namespace MaxCustomControls.AdvancedSearch
             Controls.Add(mButtonPanel);
             AcceptButton = mOkButton;
             CancelButton = mCancelButton;
-            ClientSize = new Size(600, 400);
+            ClientSize = new Size(640, 240);
             FormBorderStyle = FormBorderStyle.SizableToolWindow;
+            ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
-            Text = MaxCustomControlResources.ConfigureAdvancedFilterText;
+            Text = "Search";
             ResumeLayout(false);
         }
 

@@ -118,7 +118,12 @@ public class BooleanExplorerDialog : ExplorerContainer
         mSceneBooleanFindUsingRegularExpressionsMenuItem.Click += new EventHandler(HandleFindUsingRegularExpressionsClicked);
         mSceneBooleanFindUsingWildcardsMenuItem.Text = MaxCustomControlResources.FindUsingWildcardsText;
         mSceneBooleanFindUsingWildcardsMenuItem.Click += new EventHandler(HandleFindUsingWildcardsClicked);
+        // The two find style checks show the find handler's style whenever the menu opens.
+        mSceneBooleanSelectMenu.DropDownOpening += (sender, e) => UpdateFindStyleOptionMenuItems(mSceneBooleanFindUsingRegularExpressionsMenuItem, mSceneBooleanFindUsingWildcardsMenuItem);
 
+        mSceneBooleanDisplayObjectsMenuItem.Command = mSceneBooleanCommandTable.ToggleDisplayObjectsCommand;
+        mSceneBooleanSortByNameMenuItem.Command = mSceneBooleanCommandTable.SortByNameCommand;
+        mSceneBooleanSortBySceneOrderMenuItem.Command = mSceneBooleanCommandTable.SortBySceneOrderCommand;
         mSceneBooleanExpandAllMenuItem.Command = mSceneBooleanCommandTable.ExpandAllCommand;
         mSceneBooleanExpandSelectedMenuItem.Command = mSceneBooleanCommandTable.ExpandSelectedCommand;
         mSceneBooleanCollapseAllMenuItem.Command = mSceneBooleanCommandTable.CollapseAllCommand;
@@ -397,6 +402,8 @@ public class BooleanExplorerDialog : ExplorerContainer
         mSceneBooleanFindUsingRegularExpressionsMenuItem = new ToolStripMenuItem();
         mSceneBooleanDisplayMenu = new ToolStripMenuItem();
         mSceneBooleanDisplayObjectsMenuItem = new CommandMenuItem();
+        mSceneBooleanSortByNameMenuItem = new CommandMenuItem();
+        mSceneBooleanSortBySceneOrderMenuItem = new CommandMenuItem();
         mToolStripSeparator3 = new ToolStripSeparator();
         mSceneBooleanExpandAllMenuItem = new CommandMenuItem();
         mSceneBooleanExpandSelectedMenuItem = new CommandMenuItem();
@@ -487,7 +494,7 @@ public class BooleanExplorerDialog : ExplorerContainer
         // 
         // mSceneBooleanDisplayMenu
         // 
-        mSceneBooleanDisplayMenu.DropDownItems.AddRange(new ToolStripItem[] { mSceneBooleanExpandAllMenuItem, mSceneBooleanExpandSelectedMenuItem, mSceneBooleanCollapseAllMenuItem, mSceneBooleanCollapseSelectedMenuItem });
+        mSceneBooleanDisplayMenu.DropDownItems.AddRange(new ToolStripItem[] { mSceneBooleanDisplayObjectsMenuItem, mSceneBooleanSortByNameMenuItem, mSceneBooleanSortBySceneOrderMenuItem, mToolStripSeparator3, mSceneBooleanExpandAllMenuItem, mSceneBooleanExpandSelectedMenuItem, mSceneBooleanCollapseAllMenuItem, mSceneBooleanCollapseSelectedMenuItem });
         mSceneBooleanDisplayMenu.Name = "mSceneBooleanDisplayMenu";
         mSceneBooleanDisplayMenu.Size = new System.Drawing.Size(178, 20);
         mSceneBooleanDisplayMenu.Text = "mSceneBooleanDisplayMenu";
@@ -651,6 +658,8 @@ public class BooleanExplorerDialog : ExplorerContainer
     private ToolStripMenuItem mSceneBooleanSelectionToggleOnOffMenuItem;
     private ToolStripMenuItem mSceneBooleanToolsToggleOnOffMenuItem;
     private CommandMenuItem mSceneBooleanDisplayObjectsMenuItem;
+    private CommandMenuItem mSceneBooleanSortByNameMenuItem;
+    private CommandMenuItem mSceneBooleanSortBySceneOrderMenuItem;
 
     #endregion
 }

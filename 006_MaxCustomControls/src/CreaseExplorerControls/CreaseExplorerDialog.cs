@@ -134,6 +134,8 @@ namespace MaxCustomControls.CreaseExplorerControls
             this.mSceneCreaseFindUsingRegularExpressionsMenuItem.Click += new EventHandler(this.HandleFindUsingRegularExpressionsClicked);
             this.mSceneCreaseFindUsingWildcardsMenuItem.Text = MaxCustomControlResources.FindUsingWildcardsText;
             this.mSceneCreaseFindUsingWildcardsMenuItem.Click += new EventHandler(this.HandleFindUsingWildcardsClicked);
+            // The find style checks show the find handler's style, as in the Boolean Explorer.
+            this.mSceneCreaseSelectMenu.DropDownOpening += (sender, e) => UpdateFindStyleOptionMenuItems(this.mSceneCreaseFindUsingRegularExpressionsMenuItem, this.mSceneCreaseFindUsingWildcardsMenuItem);
 
             // The vertex and edge display items are bound later because their commands are owned
             // by the explorer instance rather than by the command table.

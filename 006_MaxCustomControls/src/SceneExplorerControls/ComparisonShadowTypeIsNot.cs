@@ -1,7 +1,7 @@
 /*
  * Advanced-search comparison "shadow type is not": the row's shadow type, read as text, differs from the
- * entered name. A plain shell on the string comparison controls for now: the advanced-search work
- * fills in the rest.
+ * entered name. One of the string comparisons (registered for string columns): the whole text
+ * is compared, ignoring case.
  */
 using System;
 using System.ComponentModel;
@@ -24,8 +24,7 @@ namespace MaxCustomControls.SceneExplorerControls
 
 		public override Predicate<TraversalNode> CreatePredicate(PropertyDescriptor property)
 		{
-			string reference = DisplayValueText;
-			return node => !string.Equals(Convert.ToString(property.GetValue(node)), reference, StringComparison.OrdinalIgnoreCase);
+			return CreateTextPredicate(property, (value, reference) => !string.Equals(value, reference, StringComparison.OrdinalIgnoreCase));
 		}
 	}
 }
