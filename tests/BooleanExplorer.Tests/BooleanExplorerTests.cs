@@ -108,6 +108,20 @@ namespace BooleanExplorer.Tests
             }
         }
 
+        [Test]
+        public void SelectAllBooleansSelectsTheBooleanRowsOnly()
+        {
+            using (var explorer = new SceneBooleanExplorerControl("test", Facade()))
+            {
+                var selectAllBooleans = MaxCustomControls.BaseBooleanControls.SelectAllBooleansCommand.Create();
+                selectAllBooleans.Explorer = explorer;
+                explorer.SetSelectedNodes(new[] { Row(explorer.DataFacade, "Tube") });
+
+                selectAllBooleans.Execute();
+                Assert.AreEqual("BoolA,BoolB", string.Join(",", explorer.GetSelectedNodes(false, false, false).Select(n => Name(explorer.DataFacade).GetValue(n))));
+            }
+        }
+
         [TestCase("None", "False", SceneBooleanSortStrategy.None, false)]
         [TestCase("Sideways", "yes", SceneBooleanSortStrategy.Name, true)]
         public void SavedSortAndDisplayLoadBackOrFallBack(string sort, string display, SceneBooleanSortStrategy expectedSort, bool expectedDisplay)

@@ -42,6 +42,12 @@ namespace MaxCustomControls.BaseBooleanControls
         public override void Execute()
         {
             RichBooleanExplorerControl vRichExplorerControl = this.Explorer as RichBooleanExplorerControl;
+            if( vRichExplorerControl != null )
+            {
+                var vSelectTheseNodes = vRichExplorerControl.DataFacade.FindAll( node => node is TraversalSceneNode );
+                vRichExplorerControl.ClearNodeSelection();
+                vRichExplorerControl.SelectNodes( vSelectTheseNodes );
+            }
         }
 
         /// <summary>
