@@ -70,7 +70,8 @@ assign Sphere01 Walls
 			Assert.IsTrue(Invoke(ACTIONS.SHOW_MATERIALEXPLORER).b);
 			MaterialExplorerDialog dialog = OpenDialog();
 			Assert.IsNotNull(dialog);
-			CollectionAssert.IsSubsetOf(new[] { "Wood", "WoodGrain", "Box01", "Walls", "Brick" }, RowNames(dialog.ExplorerControl.DataFacade));
+			// The scene panel starts with its SubMaterialsAndMaps filter on: topmost materials and their objects only.
+			CollectionAssert.AreEquivalent(new[] { "Wood", "Box01", "Walls", "Sphere01" }, RowNames(dialog.ExplorerControl.DataFacade));
 			Assert.IsTrue(Invoke(ACTIONS.IS_MATERIALEXPLORER_OPEN).b);
 
 			Assert.IsTrue(Invoke(ACTIONS.SAVE_MATERIALEXPLORER, FPValue.Create(mPath)).b);
@@ -97,10 +98,9 @@ assign Sphere01 Walls
 			SelectedMaterialExplorerControl lower = dialog.Controls.OfType<SplitContainer>().Single().Panel2.Controls.OfType<SelectedMaterialExplorerControl>().Single();
 			CollectionAssert.IsEmpty(RowNames(lower.DataFacade));
 
-			dialog.ExplorerControl.SetSelectedNodes(new[] { Row(dialog.ExplorerControl, "Brick") });
+			dialog.ExplorerControl.SetSelectedNodes(new[] { Row(dialog.ExplorerControl, "Walls") });
 			CollectionAssert.AreEqual(new[] { "Walls", "Brick" }, RowNames(lower.DataFacade));
 
-			dialog.ExplorerControl.SetSelectedNodes(new[] { Row(dialog.ExplorerControl, "Walls") });
 			dialog.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripItem>())
 				.Single(item => item.Text == "Select Objects by Material").PerformClick();
 			CollectionAssert.AreEqual(new[] { "Sphere01" }, Scene.Current.SelectedNodes.Select(n => n.Name));
