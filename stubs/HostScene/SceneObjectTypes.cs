@@ -14,11 +14,15 @@ namespace HostScene
 			set { mObjectType = value; Changed(); }
 		}
 
-		/// <summary>Puts a copy of this node (class, layer, parent, material, creases) in the scene under a new name.</summary>
+		/// <summary>Puts a copy of this node (class, layer, parent, flags, material, creases) in the scene under a new name.</summary>
 		public SceneNode CopyTo(string name)
 		{
 			SceneNode copy = Scene.AddNode(name, ClassName, Parent != null && Scene.Nodes.Contains(Parent) ? Parent : null, Layer);
 			copy.mObjectType = mObjectType;
+			copy.mHidden = mHidden;
+			copy.mFrozen = mFrozen;
+			copy.mRenderable = mRenderable;
+			copy.mDisplayAsBox = mDisplayAsBox;
 			copy.mMaterial = mMaterial;
 			copy.mFaceMaterialIDs.AddRange(mFaceMaterialIDs);
 			foreach (Crease crease in mCreases)

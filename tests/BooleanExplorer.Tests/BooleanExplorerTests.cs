@@ -171,6 +171,24 @@ namespace BooleanExplorer.Tests
         }
 
         [Test]
+        public void AToolbarHiddenByALoadedLayoutComesBackWithOneClickOfItsMenuItem()
+        {
+            using (var dialog = new Dialog())
+            {
+                dialog.ShowModeless();
+                Application.DoEvents();
+                ToolStripMenuItem item = dialog.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
+                    .SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).First(i => i.Text == MaxCustomControlResources.ShowFindToolbarToolStripMenuItem);
+
+                dialog.ExplorerControl.FindToolBar.Visible = false;
+                Assert.IsFalse(item.Checked);
+                item.PerformClick();
+                Assert.IsTrue(dialog.ExplorerControl.FindToolBar.Visible);
+                dialog.Close();
+            }
+        }
+
+        [Test]
         public void BatchRenameLeavesOneRowOrAnotherColumnToTheCell()
         {
             DataFacade facade = Facade();

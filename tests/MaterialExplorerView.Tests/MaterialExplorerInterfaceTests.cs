@@ -23,6 +23,7 @@ material Wood Standard
 texmap Wood WoodGrain Bitmap
 material Walls Multi/Sub-Object
 submtl Walls Brick Standard id=2
+emptyslot Brick Bump
 assign Box01 Wood
 assign Sphere01 Walls
 ";
@@ -104,6 +105,18 @@ assign Sphere01 Walls
 			dialog.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripItem>())
 				.Single(item => item.Text == "Select Objects by Material").PerformClick();
 			CollectionAssert.AreEqual(new[] { "Sphere01" }, Scene.Current.SelectedNodes.Select(n => n.Name));
+		}
+
+		[Test]
+		public void DisplayingEmptyMapsKeepsTheHiddenSubMaterialsHidden()
+		{
+			Invoke(ACTIONS.SHOW_MATERIALEXPLORER);
+			MaterialExplorerDialog dialog = OpenDialog();
+			ToolStripItem displayEmptyMaps = dialog.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripItem>())
+				.Single(item => item.Text == "Display Empty Maps");
+			displayEmptyMaps.PerformClick();
+			CollectionAssert.AreEquivalent(new[] { "Wood", "Box01", "Walls", "Sphere01" }, RowNames(dialog.ExplorerControl.DataFacade));
+			displayEmptyMaps.PerformClick(); // the manager keeps the layout for the next test's dialog
 		}
 
 		[Test]

@@ -29,7 +29,7 @@ namespace MaxCustomControls.BaseMaterialControls
 
             AddFilterDescription(FilterKey.Texmaps, new FilterDescription(
                 MaxCustomControlResources.SelectAllTexmapsCommand,
-                new PredicateFilterItem(IsTexmapPredicate.Evaluate),
+                new PredicateFilterItem(IsMapOrEmptyMapSlot),
                 light ? MaxCustomControlResources.DisplayAllIconLight : MaxCustomControlResources.DisplayAllIconDark));
 
             AddFilterDescription(FilterKey.SubMaterialsAndMaps, new FilterDescription(
@@ -38,9 +38,17 @@ namespace MaxCustomControls.BaseMaterialControls
                 light ? MaxCustomControlResources.DisplayNoneIconLight : MaxCustomControlResources.DisplayNoneIconDark));
         }
 
+        private static bool IsMapOrEmptyMapSlot(TraversalNode node)
+        {
+            // An empty map slot's row is neither a material or map row nor an object row.
+            return IsTexmapPredicate.Evaluate(node) || (node.ParentNode != null &&
+                   !(node is TraversalMaterialBaseNode) && !IsObjectsNodePredicate.Evaluate(node));
+        }
+
         private static bool IsSubMaterialOrMap(TraversalNode node)
         {
-            return (IsMaterialPredicate.Evaluate(node) || IsTexmapPredicate.Evaluate(node)) &&
+            // Every row of a material's tree below its topmost material, empty map slots included.
+            return node.ParentNode != null && !IsObjectsNodePredicate.Evaluate(node) &&
                    !IsTopmostMaterialNodePredicate.Evaluate(node);
         }
     }

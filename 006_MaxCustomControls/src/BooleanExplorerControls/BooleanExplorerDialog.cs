@@ -350,17 +350,17 @@ public class BooleanExplorerDialog : ExplorerContainer
 
     private void HandleSceneBooleanFindToolbarVisibleChanged(object sender, EventArgs e)
     {
-
+        mSceneBooleanFindToggleOnOffMenuItem.Checked = ExplorerControl.FindToolBar.Visible;
     }
 
     private void HandleSceneBooleanSelectionToolbarVisibleChanged(object sender, EventArgs e)
     {
-        
+        mSceneBooleanSelectionToggleOnOffMenuItem.Checked = ExplorerControl.SelectionToolBar.Visible;
     }
 
     private void HandleSceneBooleanToolsToolbarVisibleChanged(object sender, EventArgs e)
     {
-
+        mSceneBooleanToolsToggleOnOffMenuItem.Checked = ExplorerControl.ToolsToolBar.Visible;
     }
 
     #region Windows Form Designer generated code
