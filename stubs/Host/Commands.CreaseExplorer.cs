@@ -3,7 +3,8 @@
 // through ExplorerManagement's INIExplorerIO). The other commands do to the open dialog what a user would (click a
 // menu item or a tool bar button, select rows, type in a cell or the find field) or edit the scene's creases, and
 // print what the dialog then lists. The reflection helpers (Member, CallMember, MenuItems, CreateExplorerIO, Print)
-// are the command table's, in Commands.BooleanExplorer.cs and SceneExplorerCommands.cs.
+// are the command table's, in Commands.BooleanExplorer.cs and SceneExplorerCommands.cs; a window a click opens is
+// handled by ClickThroughModalWindows (Commands.ModalWindows.cs).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -22,7 +23,7 @@ namespace Host
 		private static readonly bool sCreaseExpSave = Add("creaseexp-save", "<file>: saves the Crease Explorer's layout (SaveState) to a file", SaveCreaseExplorer);
 		private static readonly bool sCreaseExpLoad = Add("creaseexp-load", "<file>: loads the Crease Explorer's layout (LoadState) from a file", LoadCreaseExplorer);
 		private static readonly bool sCreaseExpRows = Add("creaseexp-rows", "prints the rows and columns the Crease Explorer lists", PrintCreaseExplorerRows);
-		private static readonly bool sCreaseExpClick = Add("creaseexp-click", "<item>: clicks a menu item or tool bar button of the Crease Explorer, as a user would", ClickCreaseExplorerItem);
+		private static readonly bool sCreaseExpClick = Add("creaseexp-click", "<item> [<entry>...]: clicks a menu item or tool bar button of the Crease Explorer, as a user would; a window it opens gets the entries (see explorer-click), then is closed", ClickCreaseExplorerItem);
 		private static readonly bool sCreaseExpSelect = Add("creaseexp-select", "[<row name>...]: makes these rows the selection (none: clears it)", SelectCreaseExplorerRows);
 		private static readonly bool sCreaseExpEdit = Add("creaseexp-edit", "<column> <value>: types the value in that cell of the first selected row", EditInCreaseExplorer);
 		private static readonly bool sCreaseExpFind = Add("creaseexp-find", "[<text>]: types the text in the find field", FindInCreaseExplorer);
@@ -101,18 +102,27 @@ namespace Host
 			return Print(count + " rows");
 		}
 
-		/// <summary>The menu items, then the buttons of the explorer's tool bars; a button is named by its tool tip.</summary>
+		/// <summary>The menu items, then the buttons of the explorer's tool bars; a button is named by its tool tip. The
+		/// first argument names the item and the rest are entries for a window it opens; where it names none, all the
+		/// words name it.</summary>
 		private static bool ClickCreaseExplorerItem(IList<string> args)
 		{
-			string text = string.Join(" ", args);
 			List<ToolStripItem> items = MenuItems(CreaseExplorer.MainMenuStrip.Items).Cast<ToolStripItem>().ToList();
 			foreach (ToolStrip strip in AllControls(CreaseExplorerControl).OfType<ToolStrip>().Where(s => !(s is MenuStrip)))
 				items.AddRange(strip.Items.OfType<ToolStripButton>());
-			ToolStripItem item = items.FirstOrDefault(i => (i.Text ?? "").Replace("&", "") == text || (i is ToolStripButton && i.ToolTipText == text));
+			Func<string, ToolStripItem> find = text => items.FirstOrDefault(i => (i.Text ?? "").Replace("&", "") == text || (i is ToolStripButton && i.ToolTipText == text));
+			ToolStripItem item = find(args[0]);
+			List<string> entries = args.Skip(1).ToList();
+			if (item == null)
+			{
+				item = find(string.Join(" ", args));
+				entries.Clear();
+			}
+			string text = item == null || entries.Count == 0 ? string.Join(" ", args) : args[0];
 			if (item == null)
 				return Print(string.Format("no item '{0}'; the items: {1}", text,
 					string.Join(", ", items.Select(i => "'" + (i is ToolStripButton ? i.ToolTipText : i.Text.Replace("&", "")) + "'"))));
-			item.PerformClick();
+			ClickThroughModalWindows(item.PerformClick, entries);
 			bool check = item is ToolStripMenuItem menuItem ? menuItem.Checked : ((ToolStripButton)item).Checked;
 			Console.WriteLine("clicked '{0}'{1}{2}", text, check ? " (checked)" : "", item.Enabled ? "" : " (disabled)");
 			return PrintCreaseExplorerRows(args);

@@ -31,7 +31,9 @@ namespace Host
 			args => Print(Invoke(args[0] == "shutdown" ? "HandleShutdownNotification" : "HandleSystemNotification", IntPtr.Zero, IntPtr.Zero) ?? "sent"));
 		private static readonly bool sExplorerRows = Add("explorer-rows", "<name>: prints the rows its dialog lists",
 			PrintExplorerRows);
-		private static readonly bool sExplorerClick = Add("explorer-click", "<name> <menu item>: clicks a menu item of its dialog, as a user would",
+		private static readonly bool sExplorerClick = Add("explorer-click", "<name> <menu item> [<entry>...]: clicks a menu item of its dialog, as a user would; "
+			+ "a window it opens gets the entries, then is closed: a column chooser's entries to toggle, or the advanced filter's "
+			+ "conditions \"<column>|<comparison>|<value>[|<value>]\" and all|any (then OK)",
 			ClickExplorerMenuItem);
 
 		/// <summary>The host's own windows the explorers ask for (the track view ...): the stand-in prints each request.</summary>
@@ -179,8 +181,8 @@ namespace Host
 			ToolStripMenuItem item = items.FirstOrDefault(i => i.Text.Replace("&", "") == args[1]);
 			if (item == null)
 				return Print("no menu item '" + args[1] + "'; the items: " + string.Join(", ", items.Select(i => i.Text.Replace("&", ""))));
-			item.PerformClick();
-			return Print("clicked");
+			ClickThroughModalWindows(item.PerformClick, args.Skip(2).ToList());
+			return Print("clicked" + (item.Checked ? " (checked)" : ""));
 		}
 	}
 }
