@@ -82,9 +82,17 @@ crease Teapot01 High edge value=0.75
                 {
                     timer.Stop();
                     Form search = Application.OpenForms.Cast<Form>().Last();
-                    AddCondition(search, "Name", "Contains", "LIGHT");
-                    AddCondition(search, "ObjectType", "Is", "Light");
-                    ((Button)search.AcceptButton).PerformClick();
+                    try
+                    {
+                        AddCondition(search, "Name", "Contains", "LIGHT");
+                        AddCondition(search, "ObjectType", "Is", "Light");
+                        ((Button)search.AcceptButton).PerformClick();
+                    }
+                    finally
+                    {
+                        // A failed step must not leave the modal form open, or the test would hang.
+                        if (search.Visible) search.Close();
+                    }
                 };
                 timer.Start();
                 // The select-by-search form opens through SelectFormCreator (internal, no caller in the tree).
