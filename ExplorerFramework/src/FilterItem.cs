@@ -20,8 +20,6 @@ namespace ExplorerFramework
 
     public abstract class FilterItem : IFilterItem, INotifyPropertyChanged
     {
-        public const string EnabledPropertyName = "Enabled";
-
         public bool Enabled
         {
             get { return mEnabled; }
@@ -30,7 +28,7 @@ namespace ExplorerFramework
                 if (value != mEnabled)
                 {
                     mEnabled = value;
-                    OnPropertyChanged(EnabledPropertyName);
+                    OnPropertyChanged("Enabled");
                 }
             }
         }

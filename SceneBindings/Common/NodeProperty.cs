@@ -9,18 +9,30 @@ using ExplorerFramework;
 
 namespace SceneBindings
 {
-    internal sealed class NodeProperty : PropertyDescriptor
+    public class NodeProperty : PropertyDescriptor
     {
         private readonly Type mType;
         private readonly Func<TraversalNode, object> mGetter;
         private readonly Action<TraversalNode, object> mSetter;
 
-        public NodeProperty(string name, Type type, Func<TraversalNode, object> getter, Action<TraversalNode, object> setter = null)
+        internal NodeProperty(string name, Type type, Func<TraversalNode, object> getter, Action<TraversalNode, object> setter = null)
             : base(name, null)
         {
             mType = type;
             mGetter = getter;
             mSetter = setter;
+        }
+
+        /// <summary>The Name column: the name of a <typeparamref name="TRow"/> row's item, or of an object row's object.</summary>
+        internal static NodeProperty Name<TRow>(Func<TRow, string> get, Action<TRow, string> set) where TRow : TraversalNode
+        {
+            return new NodeProperty("Name", typeof(string),
+                n => n is TRow r ? get(r) : (n as SceneObjectRow)?.SceneNode.Name,
+                (n, v) =>
+                {
+                    if (n is TRow r) set(r, (string)v);
+                    else if (n is SceneObjectRow o) o.SceneNode.Name = (string)v;
+                });
         }
 
         public override Type ComponentType { get { return typeof(TraversalNode); } }

@@ -10,9 +10,14 @@ using HostScene;
 namespace SceneBindings
 {
     /// <summary>A row standing for a scene object, in any of the explorers.</summary>
-    internal interface ISceneObjectRow
+    public abstract class SceneObjectRow : TraversalNode
     {
-        SceneNode SceneNode { get; }
+        internal SceneObjectRow(SceneNode sceneNode)
+        {
+            SceneNode = sceneNode;
+        }
+
+        public SceneNode SceneNode { get; private set; }
     }
 
     internal static class SceneRows
@@ -33,7 +38,7 @@ namespace SceneBindings
         /// <summary>The scene objects behind the object rows among <paramref name="rows"/>, each once, in row order.</summary>
         public static List<SceneNode> SceneNodes(IEnumerable<TraversalNode> rows)
         {
-            return rows.OfType<ISceneObjectRow>().Select(r => r.SceneNode).Where(n => n != null).Distinct().ToList();
+            return rows.OfType<SceneObjectRow>().Select(r => r.SceneNode).Where(n => n != null).Distinct().ToList();
         }
 
         /// <summary>Replaces the scene selection with <paramref name="nodes"/> (those still in the scene).</summary>

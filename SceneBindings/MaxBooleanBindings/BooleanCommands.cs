@@ -66,7 +66,7 @@ namespace MaxBooleanBindings
             private bool FindTarget(out SceneNode boolean, out BooleanOperand before)
             {
                 before = (Node as TraversalOperandNode)?.Operand;
-                boolean = before != null ? before.Owner : (Node as ISceneObjectRow)?.SceneNode;
+                boolean = before != null ? before.Owner : (Node as SceneObjectRow)?.SceneNode;
                 return boolean != null && boolean.IsBoolean && boolean.Scene.Nodes.Contains(boolean);
             }
 

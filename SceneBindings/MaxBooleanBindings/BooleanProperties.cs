@@ -18,41 +18,20 @@ namespace MaxBooleanBindings
 
         public static PropertyDescriptor Create()
         {
-            return new NodeProperty(GetName(), typeof(string),
-                n => n is TraversalOperandNode o ? o.Operand.Name : n is TraversalSceneNode b ? b.SceneNode.Name : null,
-                (n, v) =>
-                {
-                    if (n is TraversalOperandNode o) o.Operand.Name = (string)v;
-                    else if (n is TraversalSceneNode b) b.SceneNode.Name = (string)v;
-                });
+            return NodeProperty.Name<TraversalOperandNode>(o => o.Operand.Name, (o, v) => o.Operand.Name = v);
         }
     }
 
     /// <summary>The row icon: one for boolean objects, one for operands.</summary>
-    public class ThumbnailIconProperty : PropertyDescriptor
+    public class ThumbnailIconProperty : NodeProperty
     {
-        public ThumbnailIconProperty() : base("ThumbnailIcon", null)
+        public ThumbnailIconProperty()
+            : base("ThumbnailIcon", typeof(Image),
+                   n => n is TraversalOperandNode ? RowIcons.Get(Color.SeaGreen) : n is TraversalSceneNode ? RowIcons.Get(Color.Gray) : null)
         {
         }
 
         public Size GetCurrentIconSize() { return RowIcons.IconSize; }
-
-        public override object GetValue(object component)
-        {
-            if (component is TraversalOperandNode)
-            {
-                return RowIcons.Get(Color.SeaGreen);
-            }
-            return component is TraversalSceneNode ? RowIcons.Get(Color.Gray) : null;
-        }
-
-        public override Type ComponentType { get { return typeof(TraversalNode); } }
-        public override Type PropertyType { get { return typeof(Image); } }
-        public override bool IsReadOnly { get { return true; } }
-        public override bool CanResetValue(object component) { return false; }
-        public override void ResetValue(object component) { }
-        public override void SetValue(object component, object value) { }
-        public override bool ShouldSerializeValue(object component) { return false; }
     }
 
     public class SceneBooleanPropertyRegistry : PropertyRegistry

@@ -26,14 +26,9 @@ namespace MaxBooleanBindings
     }
 
     /// <summary>A row standing for a boolean object.</summary>
-    public class TraversalSceneNode : TraversalNode, ISceneObjectRow
+    public class TraversalSceneNode : SceneObjectRow
     {
-        internal TraversalSceneNode(SceneNode sceneNode)
-        {
-            SceneNode = sceneNode;
-        }
-
-        public SceneNode SceneNode { get; private set; }
+        internal TraversalSceneNode(SceneNode sceneNode) : base(sceneNode) { }
     }
 
     /// <summary>A row standing for one operand of a boolean object.</summary>

@@ -2,7 +2,6 @@
  * The crease explorer's columns (Name, ContainerName, Type, CreaseValue), the row icon, and the
  * registry that offers them to the data facade.
  */
-using System;
 using System.ComponentModel;
 using System.Drawing;
 using ExplorerFramework;
@@ -18,13 +17,7 @@ namespace MaxCreaseBindings
 
         public static PropertyDescriptor Create()
         {
-            return new NodeProperty(GetName(), typeof(string),
-                n => n is TraversalCreaseBaseNode c ? c.Crease.Name : n is TraversalSceneNode o ? o.SceneNode.Name : null,
-                (n, v) =>
-                {
-                    if (n is TraversalCreaseBaseNode c) c.Crease.Name = (string)v;
-                    else if (n is TraversalSceneNode o) o.SceneNode.Name = (string)v;
-                });
+            return NodeProperty.Name<TraversalCreaseBaseNode>(c => c.Crease.Name, (c, v) => c.Crease.Name = v);
         }
     }
 
@@ -65,30 +58,16 @@ namespace MaxCreaseBindings
     }
 
     /// <summary>The row icon: one for vertex creases, one for edge creases, one for objects.</summary>
-    public class ThumbnailIconProperty : PropertyDescriptor
+    public class ThumbnailIconProperty : NodeProperty
     {
-        public ThumbnailIconProperty() : base("ThumbnailIcon", null)
+        public ThumbnailIconProperty()
+            : base("ThumbnailIcon", typeof(Image),
+                   n => n is TraversalCreaseBaseNode c ? RowIcons.Get(c.Crease.Kind == CreaseKind.Vertex ? Color.Goldenrod : Color.SteelBlue)
+                      : n is TraversalSceneNode ? RowIcons.Get(Color.Gray) : null)
         {
         }
 
         public Size GetCurrentIconSize() { return RowIcons.IconSize; }
-
-        public override object GetValue(object component)
-        {
-            if (component is TraversalCreaseBaseNode c)
-            {
-                return RowIcons.Get(c.Crease.Kind == CreaseKind.Vertex ? Color.Goldenrod : Color.SteelBlue);
-            }
-            return component is TraversalSceneNode ? RowIcons.Get(Color.Gray) : null;
-        }
-
-        public override Type ComponentType { get { return typeof(TraversalNode); } }
-        public override Type PropertyType { get { return typeof(Image); } }
-        public override bool IsReadOnly { get { return true; } }
-        public override bool CanResetValue(object component) { return false; }
-        public override void ResetValue(object component) { }
-        public override void SetValue(object component, object value) { }
-        public override bool ShouldSerializeValue(object component) { return false; }
     }
 
     public class SceneCreasePropertyRegistry : PropertyRegistry

@@ -9,14 +9,9 @@ using SceneBindings;
 namespace MaxCreaseBindings
 {
     /// <summary>A row standing for an object with creases.</summary>
-    public class TraversalSceneNode : TraversalNode, ISceneObjectRow
+    public class TraversalSceneNode : SceneObjectRow
     {
-        internal TraversalSceneNode(SceneNode sceneNode)
-        {
-            SceneNode = sceneNode;
-        }
-
-        public SceneNode SceneNode { get; private set; }
+        internal TraversalSceneNode(SceneNode sceneNode) : base(sceneNode) { }
     }
 
     /// <summary>A row standing for a crease set.</summary>

@@ -25,7 +25,7 @@ namespace MaxExplorerBindings
         /// <summary>True when the node stands for an object selected in the scene.</summary>
         public static bool IsNodeSelectedInScene(TraversalNode node)
         {
-            return node is ISceneObjectRow row && row.SceneNode != null && row.SceneNode.Selected;
+            return node is SceneObjectRow row && row.SceneNode != null && row.SceneNode.Selected;
         }
 
         /// <summary>A node for each object selected in the scene.</summary>

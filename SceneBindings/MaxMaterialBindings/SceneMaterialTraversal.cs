@@ -55,14 +55,9 @@ namespace MaxMaterialBindings
     }
 
     /// <summary>A row standing for an object.</summary>
-    public class TraversalSceneNode : TraversalNode, ISceneObjectRow
+    public class TraversalSceneNode : SceneObjectRow
     {
-        internal TraversalSceneNode(SceneNode sceneNode)
-        {
-            SceneNode = sceneNode;
-        }
-
-        public SceneNode SceneNode { get; private set; }
+        internal TraversalSceneNode(SceneNode sceneNode) : base(sceneNode) { }
     }
 
     /// <summary>A row standing for an empty map slot.</summary>

@@ -15,8 +15,8 @@ namespace SceneExplorer
         public static PropertyDescriptor Create(string name, Func<SceneNode, bool> get, Action<SceneNode, bool> set)
         {
             return new NodeProperty(name, typeof(bool),
-                n => n is ISceneObjectRow o ? (object)get(o.SceneNode) : null,
-                (n, v) => { if (n is ISceneObjectRow o) set(o.SceneNode, (bool)v); });
+                n => n is SceneObjectRow o ? (object)get(o.SceneNode) : null,
+                (n, v) => { if (n is SceneObjectRow o) set(o.SceneNode, (bool)v); });
         }
     }
 

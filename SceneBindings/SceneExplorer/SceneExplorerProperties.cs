@@ -38,7 +38,7 @@ namespace SceneExplorer
     {
         public static PropertyDescriptor Create()
         {
-            return new NodeProperty("ObjectType", typeof(ObjectType), n => n is ISceneObjectRow o ? ObjectType.Of(o.SceneNode) : null);
+            return new NodeProperty("ObjectType", typeof(ObjectType), n => n is SceneObjectRow o ? ObjectType.Of(o.SceneNode) : null);
         }
 
         public static ICollection GetRegisteredObjectTypeCollection()
@@ -54,13 +54,7 @@ namespace SceneExplorer
 
         public static PropertyDescriptor Create()
         {
-            return new NodeProperty(GetName(), typeof(string),
-                n => n is ISceneObjectRow o ? o.SceneNode.Name : (n as TraversalLayerBaseNode)?.Layer.Name,
-                (n, v) =>
-                {
-                    if (n is ISceneObjectRow o) o.SceneNode.Name = (string)v;
-                    else if (n is TraversalLayerBaseNode l) l.Layer.Name = (string)v;
-                });
+            return NodeProperty.Name<TraversalLayerBaseNode>(l => l.Layer.Name, (l, v) => l.Layer.Name = v);
         }
     }
 

@@ -20,14 +20,9 @@ namespace SceneExplorer
     }
 
     /// <summary>A row standing for a scene object.</summary>
-    public class TraversalObjectNode : TraversalNode, ISceneObjectRow
+    public class TraversalObjectNode : SceneObjectRow
     {
-        internal TraversalObjectNode(SceneNode sceneNode)
-        {
-            SceneNode = sceneNode;
-        }
-
-        public SceneNode SceneNode { get; private set; }
+        internal TraversalObjectNode(SceneNode sceneNode) : base(sceneNode) { }
     }
 
     public class SceneExplorerTraversalPolicy

@@ -717,7 +717,6 @@ namespace DevExpress.XtraEditors.Popup
 
         public override object ResultValue { get { return mResult; } }
 
-        public Color SelectedColor { get { return mResult; } }
 
         /// <summary>A colour was picked: it becomes the result and the popup closes with acceptance.</summary>
         protected virtual void OnColorSelected(Color color)

@@ -84,7 +84,6 @@ namespace DevExpress.XtraEditors.Repository
             (Events[sPropertiesChanged] as EventHandler)?.Invoke(this, EventArgs.Empty);
         }
 
-        internal void RaisePropertiesChanged() { OnPropertiesChanged(); }
         internal void RaiseMouseLeave(object sender, EventArgs e) { (Events[sMouseLeave] as EventHandler)?.Invoke(sender, e); }
         internal void RaiseEditValueChanged(object sender, EventArgs e) { (Events[sEditValueChanged] as EventHandler)?.Invoke(sender, e); }
         internal void RaiseEvent(object key, object sender, EventArgs e) { (Events[key] as EventHandler)?.Invoke(sender, e); }

@@ -26,8 +26,6 @@ namespace DevExpress.XtraTreeList
     /// <summary>What lies under a point of the tree list.</summary>
     public class TreeListHitInfo
     {
-        internal TreeListHitInfo(Point point) { MousePoint = point; }
-        public Point MousePoint { get; }
         public HitInfoType HitInfoType { get; internal set; }
         public TreeListNode Node { get; internal set; }
         public TreeListColumn Column { get; internal set; }
@@ -121,15 +119,13 @@ namespace DevExpress.XtraTreeList
 
     public class CustomDrawNodeCellEventArgs : EventArgs
     {
-        internal CustomDrawNodeCellEventArgs(Graphics graphics, Rectangle bounds, TreeListNode node, TreeListColumn column, object value, string text, AppearanceObject appearance, bool focused)
+        internal CustomDrawNodeCellEventArgs(Graphics graphics, Rectangle bounds, TreeListNode node, TreeListColumn column, AppearanceObject appearance, bool focused)
         {
             Graphics = graphics;
             Cache = new GraphicsCache(graphics);
             Bounds = bounds;
             Node = node;
             Column = column;
-            CellValue = value;
-            CellText = text;
             Appearance = appearance;
             Focused = focused;
         }
@@ -139,8 +135,6 @@ namespace DevExpress.XtraTreeList
         public Rectangle Bounds { get; }
         public TreeListNode Node { get; }
         public TreeListColumn Column { get; }
-        public object CellValue { get; }
-        public string CellText { get; set; }
         public AppearanceObject Appearance { get; }
         public bool Focused { get; }
         /// <summary>Set by a handler that drew the cell itself.</summary>
@@ -167,16 +161,14 @@ namespace DevExpress.XtraTreeList
 
     public class PopupMenuShowingEventArgs : EventArgs
     {
-        internal PopupMenuShowingEventArgs(TreeListMenu menu, Point point, TreeListHitInfo hitInfo)
+        internal PopupMenuShowingEventArgs(TreeListMenu menu, Point point)
         {
             Menu = menu;
             Point = point;
-            HitInfo = hitInfo;
         }
 
         public TreeListMenu Menu { get; }
         public Point Point { get; }
-        public TreeListHitInfo HitInfo { get; }
         public bool Allow { get; set; } = true;
     }
 
@@ -184,9 +176,8 @@ namespace DevExpress.XtraTreeList
 
     public class CalcNodeDragImageIndexEventArgs : EventArgs
     {
-        internal CalcNodeDragImageIndexEventArgs(TreeListNode node, Point point) { Node = node; PtClient = point; }
+        internal CalcNodeDragImageIndexEventArgs(TreeListNode node) { Node = node; }
         public TreeListNode Node { get; }
-        public Point PtClient { get; }
         /// <summary>The drag image; -1 shows none.</summary>
         public int ImageIndex { get; set; }
     }
@@ -207,8 +198,6 @@ namespace DevExpress.XtraTreeList
         public NodeEventArgs(TreeListNode node) { Node = node; }
         public TreeListNode Node { get; }
     }
-
-    public delegate void NodeEventHandler(object sender, NodeEventArgs e);
 
     public class FocusedNodeChangedEventArgs : NodeEventArgs
     {
@@ -343,16 +332,8 @@ namespace DevExpress.XtraTreeList.Columns
 
         public int Add(TreeListColumn column) { return List.Add(column); }
 
-        public TreeListColumn AddField(string fieldName)
-        {
-            TreeListColumn column = Add();
-            column.FieldName = fieldName;
-            return column;
-        }
-
         public void Remove(TreeListColumn column) { List.Remove(column); }
         public int IndexOf(TreeListColumn column) { return List.IndexOf(column); }
-        public TreeListColumn ColumnByFieldName(string fieldName) { return this[fieldName]; }
 
         protected override void OnInsertComplete(int index, object value)
         {
@@ -488,7 +469,6 @@ namespace DevExpress.XtraTreeList.Nodes
         public int Count { get { return mNodes.Count; } }
         public TreeListNode this[int index] { get { return mNodes[index]; } }
         public TreeListNode FirstNode { get { return mNodes.Count > 0 ? mNodes[0] : null; } }
-        public TreeListNode LastNode { get { return mNodes.Count > 0 ? mNodes[mNodes.Count - 1] : null; } }
         public int IndexOf(TreeListNode node) { return mNodes.IndexOf(node); }
 
         internal void AddCore(TreeListNode node) { mNodes.Add(node); }
@@ -634,7 +614,6 @@ namespace DevExpress.XtraTreeList.ViewInfo
 
         public TreeList TreeList { get; }
         public int MaxIndentLevel { get; private set; }
-        public int MaxIndentWidth { get { return (MaxIndentLevel + 1) * TreeList.LevelIndent; } }
 
         public virtual void CalcMaxIndents()
         {

@@ -217,33 +217,16 @@ namespace DevExpress.XtraEditors.Registrator
         public EditorClassInfo(string name, Type editorType, Type propertiesType, Type viewInfoType, BaseEditPainter painter,
             bool designTimeVisible, EditImageIndexes imageIndex, Type accessibleType)
         {
-            Name = name;
-            EditorType = editorType;
             PropertiesType = propertiesType;
-            ViewInfoType = viewInfoType;
             Painter = painter;
-            DesignTimeVisible = designTimeVisible;
-            ImageIndex = imageIndex;
-            AccessibleType = accessibleType;
         }
 
-        public string Name { get; }
-        public Type EditorType { get; }
         public Type PropertiesType { get; }
-        public Type ViewInfoType { get; }
         public BaseEditPainter Painter { get; }
-        public bool DesignTimeVisible { get; }
-        public EditImageIndexes ImageIndex { get; }
-        public Type AccessibleType { get; }
 
         internal RepositoryItem CreateRepositoryItem()
         {
             return (RepositoryItem)Activator.CreateInstance(PropertiesType);
         }
     }
-}
-
-namespace DevExpress.XtraEditors.Enums
-{
-    public enum SpinStyles { Vertical, Horizontal }
 }

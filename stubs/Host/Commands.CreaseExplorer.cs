@@ -2,9 +2,8 @@
 // scene, and for the host's saving and loading of its layout (the dialog's SaveState/LoadState, kept in an INI file
 // through ExplorerManagement's INIExplorerIO). The other commands do to the open dialog what a user would (click a
 // menu item or a tool bar button, select rows, type in a cell or the find field) or edit the scene's creases, and
-// print what the dialog then lists. The reflection helpers (Member, CallMember, MenuItems, CreateExplorerIO, Print)
-// are the command table's, in Commands.BooleanExplorer.cs and SceneExplorerCommands.cs; a window a click opens is
-// handled by ClickThroughModalWindows (Commands.ModalWindows.cs).
+// print what the dialog then lists. The helpers shared with the Boolean Explorer's commands are in Commands.cs; a
+// window a click opens is handled by ClickThroughModalWindows (Commands.ModalWindows.cs).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -18,70 +17,29 @@ namespace Host
 {
 	public static partial class Commands
 	{
-		private static readonly bool sCreaseExpShow = Add("creaseexp-show", "opens the Crease Explorer over the scene", ShowCreaseExplorer);
+		private static readonly bool sCreaseExpShow = Add("creaseexp-show", "opens the Crease Explorer over the scene",
+			args => ShowDialog(ref sCreaseExplorer, "MaxCustomControls.CreaseExplorerControls.CreaseExplorerDialog", args, PrintCreaseExplorerRows));
 		private static readonly bool sCreaseExpClose = Add("creaseexp-close", "closes the Crease Explorer", args => { CreaseExplorer.Close(); return Print("closed"); });
-		private static readonly bool sCreaseExpSave = Add("creaseexp-save", "<file>: saves the Crease Explorer's layout (SaveState) to a file", SaveCreaseExplorer);
-		private static readonly bool sCreaseExpLoad = Add("creaseexp-load", "<file>: loads the Crease Explorer's layout (LoadState) from a file", LoadCreaseExplorer);
+		private static readonly bool sCreaseExpSave = Add("creaseexp-save", "<file>: saves the Crease Explorer's layout (SaveState) to a file", args => SaveDialogState(CreaseExplorer, args));
+		private static readonly bool sCreaseExpLoad = Add("creaseexp-load", "<file>: loads the Crease Explorer's layout (LoadState) from a file",
+			args => LoadDialogState(() => CreaseExplorer, "MaxCustomControls.CreaseExplorerControls.DefaultCreaseExplorerCustomizationState", args, PrintCreaseExplorerRows));
 		private static readonly bool sCreaseExpRows = Add("creaseexp-rows", "prints the rows and columns the Crease Explorer lists", PrintCreaseExplorerRows);
 		private static readonly bool sCreaseExpClick = Add("creaseexp-click", "<item> [<entry>...]: clicks a menu item or tool bar button of the Crease Explorer, as a user would; a window it opens gets the entries (see explorer-click), then is closed", ClickCreaseExplorerItem);
-		private static readonly bool sCreaseExpSelect = Add("creaseexp-select", "[<row name>...]: makes these rows the selection (none: clears it)", SelectCreaseExplorerRows);
-		private static readonly bool sCreaseExpEdit = Add("creaseexp-edit", "<column> <value>: types the value in that cell of the first selected row", EditInCreaseExplorer);
-		private static readonly bool sCreaseExpFind = Add("creaseexp-find", "[<text>]: types the text in the find field", FindInCreaseExplorer);
+		private static readonly bool sCreaseExpSelect = Add("creaseexp-select", "[<row name>...]: makes these rows the selection (none: clears it)",
+			args => SelectRows(CreaseExplorerControl, CreaseExplorerTreeList, args, PrintCreaseExplorerRows));
+		private static readonly bool sCreaseExpEdit = Add("creaseexp-edit", "<column> <value>: types the value in that cell of the first selected row",
+			args => EditCell(CreaseExplorerTreeList, args, PrintCreaseExplorerRows));
+		private static readonly bool sCreaseExpFind = Add("creaseexp-find", "[<text>]: types the text in the find field", args => Find(CreaseExplorerControl, args, PrintCreaseExplorerRows));
 		private static readonly bool sCreases = Add("creases", "prints the scene's creases", PrintSceneCreases);
 		private static readonly bool sCreaseSet = Add("crease-set", "<object> <crease> Name|Value <value>: edits a crease in the scene", SetSceneCrease);
 
 		private static Form sCreaseExplorer;
 
-		private static Form CreaseExplorer
-		{
-			get
-			{
-				if (sCreaseExplorer == null || sCreaseExplorer.IsDisposed)
-					throw new InvalidOperationException("the Crease Explorer is not open; creaseexp-show opens it");
-				return sCreaseExplorer;
-			}
-		}
+		private static Form CreaseExplorer { get { return OpenDialog(sCreaseExplorer, "Crease Explorer", "creaseexp-show"); } }
 
 		private static Control CreaseExplorerControl { get { return (Control)Member(CreaseExplorer, "ExplorerControl"); } }
 
 		private static Control CreaseExplorerTreeList { get { return (Control)Member(CreaseExplorerControl, "TreeList"); } }
-
-		/// <summary>The host's action: a new dialog on first use, shown modeless; later uses bring it back.</summary>
-		private static bool ShowCreaseExplorer(IList<string> args)
-		{
-			if (sCreaseExplorer == null || sCreaseExplorer.IsDisposed)
-				sCreaseExplorer = (Form)Activator.CreateInstance(BooleanExplorerType("MaxCustomControls.CreaseExplorerControls.CreaseExplorerDialog"));
-			CallMember(sCreaseExplorer, "ShowModeless");
-			Console.WriteLine("\"{0}\" open", sCreaseExplorer.Text);
-			return PrintCreaseExplorerRows(args);
-		}
-
-		private static bool SaveCreaseExplorer(IList<string> args)
-		{
-			object state = CallMember(CreaseExplorer, "SaveState");
-			if (state == null)
-				return Print("no state");
-			object io = CreateExplorerIO(args[0]);
-			bool written = (bool)io.GetType().GetInterface("IExplorerIO").GetMethod("WriteCustomizationState").Invoke(io, new[] { state });
-			return Print(written ? string.Format("saved to {0}", args[0]) : "not saved");
-		}
-
-		/// <summary>Reads the file into the dialog's default layout (which holds the control's state as a child), then
-		/// hands that to the dialog.</summary>
-		private static bool LoadCreaseExplorer(IList<string> args)
-		{
-			object state = Activator.CreateInstance(BooleanExplorerType("MaxCustomControls.CreaseExplorerControls.DefaultCreaseExplorerCustomizationState"));
-			object io = CreateExplorerIO(args[0]);
-			if (!(bool)io.GetType().GetInterface("IExplorerIO").GetMethod("ReadCustomizationState").Invoke(io, new[] { state }))
-				return Print("cannot read " + args[0]);
-			Console.WriteLine("LoadState -> {0}", (bool)CallMember(CreaseExplorer, "LoadState", state) ? "true" : "false");
-			return PrintCreaseExplorerRows(args);
-		}
-
-		private static IEnumerable<object> CreaseExplorerTreeListNodes()
-		{
-			return ((IEnumerable)CallMember(CreaseExplorerTreeList, "AllNodes")).Cast<object>();
-		}
 
 		/// <summary>The visible columns in their order, then the rows as shown (a collapsed row's children left out), the
 		/// selected ones marked.</summary>
@@ -125,56 +83,6 @@ namespace Host
 			ClickThroughModalWindows(item.PerformClick, entries);
 			bool check = item is ToolStripMenuItem menuItem ? menuItem.Checked : ((ToolStripButton)item).Checked;
 			Console.WriteLine("clicked '{0}'{1}{2}", text, check ? " (checked)" : "", item.Enabled ? "" : " (disabled)");
-			return PrintCreaseExplorerRows(args);
-		}
-
-		private static IEnumerable<Control> AllControls(Control parent)
-		{
-			foreach (Control child in parent.Controls)
-			{
-				yield return child;
-				foreach (Control grandChild in AllControls(child))
-					yield return grandChild;
-			}
-		}
-
-		private static bool SelectCreaseExplorerRows(IList<string> args)
-		{
-			Control treeList = CreaseExplorerTreeList;
-			List<object> nodes = args.Select(name => CreaseExplorerTreeListNodes().FirstOrDefault(n => RowName(n) == name)).ToList();
-			if (nodes.Contains(null))
-				return Print("no row named '" + args[nodes.IndexOf(null)] + "'");
-			IList rows = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(BooleanExplorerType("ExplorerFramework.TraversalNode")));
-			foreach (object node in nodes)
-				rows.Add(CallMember(treeList, "FindTraversalNode", node));
-			CallMember(CreaseExplorerControl, "SetSelectedNodes", rows);
-			return PrintCreaseExplorerRows(args);
-		}
-
-		/// <summary>Opens the cell's editor on the first selected row, types the value and leaves the cell.</summary>
-		private static bool EditInCreaseExplorer(IList<string> args)
-		{
-			Control treeList = CreaseExplorerTreeList;
-			object node = CreaseExplorerTreeListNodes().FirstOrDefault(n => (bool)Member(n, "Selected"));
-			if (node == null)
-				return Print("no row selected");
-			object columns = Member(treeList, "Columns");
-			object column = columns.GetType().GetProperty("Item", new[] { typeof(string) }).GetValue(columns, new object[] { args[0] });
-			treeList.GetType().GetProperty("FocusedColumn").SetValue(treeList, column, null);
-			treeList.GetType().GetProperty("FocusedNode").SetValue(treeList, node, null);
-			CallMember(treeList, "ShowEditor");
-			object editor = Member(treeList, "ActiveEditor");
-			if (editor == null)
-				return Print("the " + args[0] + " cell cannot be edited");
-			editor.GetType().GetProperty("EditValue").SetValue(editor, string.Join(" ", args.Skip(1)), null);
-			CallMember(treeList, "CloseEditor");
-			return PrintCreaseExplorerRows(args);
-		}
-
-		private static bool FindInCreaseExplorer(IList<string> args)
-		{
-			ToolStrip find = (ToolStrip)Member(CreaseExplorerControl, "FindToolBar");
-			find.Items.OfType<ToolStripTextBox>().First().Text = string.Join(" ", args);
 			return PrintCreaseExplorerRows(args);
 		}
 

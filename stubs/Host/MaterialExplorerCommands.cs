@@ -37,21 +37,13 @@ namespace Host
 			{
 				if (sMaterialExplorerManager == null)
 				{
-					Type type = MaterialExplorerViewType("MaterialExplorerView.FPMaterialExplorerManager");
+					Type type = PluginType("MaterialExplorerView.FPMaterialExplorerManager", "MaterialExplorerView");
 					sMaterialExplorerManager = (IMaterialExplorerManager)Activator.CreateInstance(type, true);
 					FPInterfaceDesc desc = sMaterialExplorerManager.GetDesc();
 					Console.WriteLine("interface {0} \"{1}\" {2}", desc.InternalName, desc.LocalName, desc.ID);
 				}
 				return sMaterialExplorerManager;
 			}
-		}
-
-		private static Type MaterialExplorerViewType(string name)
-		{
-			Type type = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(name)).FirstOrDefault(t => t != null);
-			if (type == null)
-				throw new InvalidOperationException("the MaterialExplorerView plug-in is not loaded");
-			return type;
 		}
 
 		private static bool InvokeMaterialExplorer(ACTIONS id, params FPValue[] args)
@@ -100,7 +92,7 @@ namespace Host
 		private static bool ResetSceneForMaterialExplorer(IList<string> args)
 		{
 			Scene.Current = new Scene();
-			Type notify = MaterialExplorerViewType("MaterialExplorerView.MaterialExplorerNotify");
+			Type notify = PluginType("MaterialExplorerView.MaterialExplorerNotify", "MaterialExplorerView");
 			notify.GetMethod("ResetNotifyProc", BindingFlags.Public | BindingFlags.Static).Invoke(null, new object[] { IntPtr.Zero, new INotifyInfo() });
 			Console.WriteLine("scene reset; Material Explorer notified");
 			return true;

@@ -4,7 +4,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using AssemblyLoader;
@@ -17,8 +16,8 @@ namespace Host
 		/// <summary>Folder of the plug-in parts, below the host's own folder.</summary>
 		public const string PluginFolder = "plugins";
 
-		/// <summary>The types the plug-ins exported, as the loader reported them; commands look plug-in types up here.</summary>
-		public static readonly List<Type> LoadedTypes = new List<Type>();
+		/// <summary>The number of types the plug-ins exported, as the loader reported them.</summary>
+		private static int sLoadedTypes;
 
 		/// <summary>The loader that loaded the plug-ins.</summary>
 		public static Loader Loader { get; private set; }
@@ -74,12 +73,12 @@ namespace Host
 			{
 				AppDomain.CurrentDomain.AssemblyLoad -= onLoad;
 			}
-			Console.WriteLine("{0} exported types loaded", LoadedTypes.Count);
+			Console.WriteLine("{0} exported types loaded", sLoadedTypes);
 		}
 
 		private static void OnTypeLoaded(object sender, TypeLoadedEventArgs e)
 		{
-			LoadedTypes.Add(e.LoadedType);
+			sLoadedTypes++;
 			Console.WriteLine("  type {0} ({1})", e.LoadedType.FullName, e.LoadedType.Assembly.GetName().Name);
 		}
 

@@ -127,22 +127,13 @@ namespace Host
 			return instance;
 		}
 
-		private static bool Print(object result)
-		{
-			Console.WriteLine(result is bool ? ((bool)result ? "true" : "false") : result ?? "null");
-			return true;
-		}
-
 		/// <summary>Reads a saved layout with the plug-in's INI reader, as the manager's native side reads its saved
 		/// explorers, and hands it to CreateInstanceFromState.</summary>
 		private static bool CreateExplorerFromFile(IList<string> args)
 		{
 			Assembly controls = Assembly.Load("MaxCustomControls");
 			object state = Activator.CreateInstance(controls.GetType("MaxCustomControls.SceneExplorerControls.SceneExplorerCustomizationState", true));
-			Assembly management = Assembly.Load("ExplorerManagement");
-			Type io = management.GetType("ExplorerManagement.IExplorerIO", true);
-			object reader = Activator.CreateInstance(management.GetType("ExplorerManagement.INIExplorerIO", true), Path.GetFullPath(args[0]));
-			if (!(bool)io.GetMethod("ReadCustomizationState").Invoke(reader, new[] { state }))
+			if (!ExplorerIO("ReadCustomizationState", args[0], state))
 				return Print("cannot read " + args[0]);
 			object instance = CallManager("CreateInstanceFromState", state);
 			return Print(instance == null ? null : instance.GetType().GetProperty("InstanceName").GetValue(instance, null));

@@ -39,7 +39,6 @@ namespace HostScene
 
 		private readonly List<SceneNode> mNodes = new List<SceneNode>();
 		private readonly List<Layer> mLayers = new List<Layer>();
-		private int mNextHandle = 1;
 
 		public Scene()
 		{
@@ -69,11 +68,6 @@ namespace HostScene
 			return mNodes.FirstOrDefault(n => n.Name == name);
 		}
 
-		public SceneNode FindNode(int handle)
-		{
-			return mNodes.FirstOrDefault(n => n.Handle == handle);
-		}
-
 		public Layer FindLayer(string name)
 		{
 			return mLayers.FirstOrDefault(l => l.Name == name);
@@ -92,10 +86,10 @@ namespace HostScene
 		/// <summary>Adds a node; a null layer means the default layer.</summary>
 		public SceneNode AddNode(string name, string className, SceneNode parent = null, Layer layer = null)
 		{
-			SceneNode node = new SceneNode(this, mNextHandle++, name, className, layer ?? DefaultLayer);
+			SceneNode node = new SceneNode(this, name, className, layer ?? DefaultLayer);
 			mNodes.Add(node);
 			if (parent != null)
-				node.SetParent(parent, false);
+				node.SetParent(parent);
 			OnChanged(SceneChange.Added, node);
 			return node;
 		}
@@ -106,8 +100,8 @@ namespace HostScene
 			if (!mNodes.Remove(node))
 				return;
 			foreach (SceneNode child in node.Children.ToList())
-				child.SetParent(node.Parent, false);
-			node.SetParent(null, false);
+				child.SetParent(node.Parent);
+			node.SetParent(null);
 			OnChanged(SceneChange.Removed, node);
 		}
 
@@ -175,19 +169,15 @@ namespace HostScene
 		private Layer mLayer;
 		private bool mHidden, mFrozen, mSelected;
 
-		internal SceneNode(Scene scene, int handle, string name, string className, Layer layer)
+		internal SceneNode(Scene scene, string name, string className, Layer layer)
 		{
 			Scene = scene;
-			Handle = handle;
 			mName = name;
 			ClassName = className;
 			mLayer = layer;
 		}
 
 		public Scene Scene { get; private set; }
-
-		/// <summary>The node's unique number in its scene.</summary>
-		public int Handle { get; private set; }
 
 		public string ClassName { get; private set; }
 
@@ -215,25 +205,13 @@ namespace HostScene
 		}
 
 		/// <summary>Links the node under another node (null: to the scene root).</summary>
-		public void SetParent(SceneNode parent)
+		internal void SetParent(SceneNode parent)
 		{
-			SetParent(parent, true);
-		}
-
-		internal void SetParent(SceneNode parent, bool notify)
-		{
-			for (SceneNode p = parent; p != null; p = p.Parent)
-			{
-				if (p == this)
-					throw new ArgumentException(string.Format("'{0}' cannot be linked to its own descendant '{1}'", Name, parent.Name));
-			}
 			if (Parent != null)
 				Parent.mChildren.Remove(this);
 			Parent = parent;
 			if (parent != null)
 				parent.mChildren.Add(this);
-			if (notify)
-				Changed();
 		}
 
 		internal void SetSelected(bool selected)

@@ -149,7 +149,7 @@ namespace HostScene
 		/// <summary>Creates a node that is not in the scene (an operand's object, a pasted copy).</summary>
 		public SceneNode CreateDetachedNode(string name, string className, Layer layer = null)
 		{
-			return new SceneNode(this, mNextHandle++, name, className, layer ?? DefaultLayer);
+			return new SceneNode(this, name, className, layer ?? DefaultLayer);
 		}
 
 		/// <summary>Puts a node that is out of the scene back in, at the root.</summary>

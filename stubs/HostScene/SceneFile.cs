@@ -24,17 +24,14 @@ namespace HostScene
 	/// </summary>
 	public class SceneRecord
 	{
-		public SceneRecord(string kind, int lineNumber, IList<string> words, IDictionary<string, string> values)
+		public SceneRecord(string kind, IList<string> words, IDictionary<string, string> values)
 		{
 			Kind = kind;
-			LineNumber = lineNumber;
 			Words = words;
 			Values = values;
 		}
 
 		public string Kind { get; private set; }
-
-		public int LineNumber { get; private set; }
 
 		/// <summary>The positional words after the kind.</summary>
 		public IList<string> Words { get; private set; }
@@ -160,17 +157,6 @@ namespace HostScene
 			return true;
 		}
 
-		/// <summary>The record kinds known, sorted.</summary>
-		public static IEnumerable<string> RecordKinds
-		{
-			get
-			{
-				List<string> kinds = new List<string>(Readers.Keys);
-				kinds.Sort(StringComparer.Ordinal);
-				return kinds;
-			}
-		}
-
 		private static Dictionary<string, SceneRecordReader> Readers
 		{
 			// Reading a static field first runs every partial file's field initializers, so all kinds are registered.
@@ -201,7 +187,7 @@ namespace HostScene
 					continue;
 				try
 				{
-					ReadRecord(scene, ParseRecord(text, lineNumber));
+					ReadRecord(scene, ParseRecord(text));
 				}
 				catch (Exception e) when (e is SceneFormatException || e is ArgumentException)
 				{
@@ -210,7 +196,7 @@ namespace HostScene
 			}
 		}
 
-		private static SceneRecord ParseRecord(string text, int lineNumber)
+		private static SceneRecord ParseRecord(string text)
 		{
 			IList<string> words = SceneRecord.Split(text);
 			List<string> positional = new List<string>();
@@ -223,7 +209,7 @@ namespace HostScene
 				else
 					positional.Add(words[i]);
 			}
-			return new SceneRecord(words[0], lineNumber, positional, values);
+			return new SceneRecord(words[0], positional, values);
 		}
 
 		private static void ReadRecord(Scene scene, SceneRecord record)

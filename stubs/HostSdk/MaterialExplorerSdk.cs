@@ -110,12 +110,9 @@ public partial class FPInterfaceDesc
 
 	public int Flags { get; set; }
 
-	/// <summary>True once the owner said the descriptor is never to be released.</summary>
-	public bool Permanent { get; private set; }
-
+	/// <summary>The owner says the descriptor is never to be released; the stand-in releases none.</summary>
 	public void NoRelease()
 	{
-		Permanent = true;
 	}
 }
 

@@ -2,7 +2,6 @@
 // accelerators, custom cursors, extended viewports, key routing), CuiUpdater (the UI colour scheme) and
 // MaxColorManager (the colour theme). Plain: there is no host window, viewport or undo system behind them.
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 
 namespace ManagedServices
@@ -21,11 +20,6 @@ namespace ManagedServices
 		}
 
 		private static bool sAcceleratorsEnabled = true;
-		private static int sHoldDepth;
-		private static readonly List<string> sAcceptedHolds = new List<string>();
-
-		/// <summary>Raised for each key message a plug-in hands back to the application.</summary>
-		public static event EventHandler<KeyMessageEventArgs> MessageDispatched;
 
 		/// <summary>Keyboard shortcuts of the application are on until a text field turns them off.</summary>
 		public static bool AcceleratorsEnabled()
@@ -43,33 +37,14 @@ namespace ManagedServices
 			sAcceleratorsEnabled = true;
 		}
 
-		/// <summary>Starts grouping the following scene edits into one undo record.</summary>
+		/// <summary>Starts grouping the following scene edits into one undo record; there is no undo system here.</summary>
 		public static void BeginHold()
 		{
-			++sHoldDepth;
 		}
 
-		/// <summary>Closes the group opened by BeginHold and records it under the given undo name.</summary>
+		/// <summary>Closes the group opened by BeginHold under the given undo name.</summary>
 		public static void AcceptHold(string undoName)
 		{
-			if (sHoldDepth == 0)
-			{
-				return;
-			}
-			--sHoldDepth;
-			sAcceptedHolds.Add(undoName);
-		}
-
-		/// <summary>True while a BeginHold has not yet been accepted.</summary>
-		public static bool IsHolding
-		{
-			get { return sHoldDepth > 0; }
-		}
-
-		/// <summary>The undo names accepted so far, oldest first.</summary>
-		public static IList<string> AcceptedHolds
-		{
-			get { return sAcceptedHolds.AsReadOnly(); }
 		}
 
 		/// <summary>The stand-in has no custom cursor art: it hands back no handle, which the UI shows as its default
@@ -90,30 +65,11 @@ namespace ManagedServices
 		{
 		}
 
-		/// <summary>Hands a key message that a plug-in did not use back to the application.</summary>
+		/// <summary>Hands a key message that a plug-in did not use back to the application; there is no application
+		/// window here to take it.</summary>
 		public static void TranslateAndDispatchMessageToApplication(uint message, IntPtr lParam, IntPtr wParam)
 		{
-			EventHandler<KeyMessageEventArgs> handler = MessageDispatched;
-			if (handler != null)
-			{
-				handler(null, new KeyMessageEventArgs(message, lParam, wParam));
-			}
 		}
-	}
-
-	/// <summary>A key message handed to the application.</summary>
-	public class KeyMessageEventArgs : EventArgs
-	{
-		public KeyMessageEventArgs(uint message, IntPtr lParam, IntPtr wParam)
-		{
-			Message = message;
-			LParam = lParam;
-			WParam = wParam;
-		}
-
-		public uint Message { get; private set; }
-		public IntPtr LParam { get; private set; }
-		public IntPtr WParam { get; private set; }
 	}
 
 	/// <summary>The UI colour scheme: the stand-in takes the system colours.</summary>
@@ -128,16 +84,6 @@ namespace ManagedServices
 
 		/// <summary>Raised after the colour scheme changed.</summary>
 		public event EventHandler<EventArgs> CUIUpdated;
-
-		/// <summary>Tells every listener that the colours changed (the host does this after a scheme load).</summary>
-		public void RaiseCUIUpdated()
-		{
-			EventHandler<EventArgs> handler = CUIUpdated;
-			if (handler != null)
-			{
-				handler(this, EventArgs.Empty);
-			}
-		}
 
 		public Color GetControlColor()
 		{

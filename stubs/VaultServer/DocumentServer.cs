@@ -470,17 +470,11 @@ namespace VaultServer {
         }
 
         File File(long fileId) {
-            File file;
-            if (!this.versions.TryGetValue(fileId, out file))
-                throw new ArgumentException("No file version has the id " + fileId + ".");
-            return file;
+            return Find(this.versions, fileId, "No file version has the id ");
         }
 
         File Latest(long fileMasterId) {
-            List<File> master;
-            if (!this.masters.TryGetValue(fileMasterId, out master))
-                throw new ArgumentException("No file has the master id " + fileMasterId + ".");
-            return master.Last();
+            return Find(this.masters, fileMasterId, "No file has the master id ").Last();
         }
 
         File InFolder(long fileMasterId, long folderId) {
@@ -491,17 +485,18 @@ namespace VaultServer {
         }
 
         Folder Folder(long folderId) {
-            Folder folder;
-            if (!this.folders.TryGetValue(folderId, out folder))
-                throw new ArgumentException("No folder has the id " + folderId + ".");
-            return folder;
+            return Find(this.folders, folderId, "No folder has the id ");
         }
 
         MemoryStream Upload(Guid uploadIdentifier) {
-            MemoryStream upload;
-            if (!this.uploads.TryGetValue(uploadIdentifier, out upload))
-                throw new ArgumentException("No upload has the identifier " + uploadIdentifier + ".");
-            return upload;
+            return Find(this.uploads, uploadIdentifier, "No upload has the identifier ");
+        }
+
+        static TValue Find<TKey, TValue>(Dictionary<TKey, TValue> map, TKey key, string missing) {
+            TValue value;
+            if (!map.TryGetValue(key, out value))
+                throw new ArgumentException(missing + key + ".");
+            return value;
         }
 
         FileNmngSchm NamingScheme(long schemeId) {

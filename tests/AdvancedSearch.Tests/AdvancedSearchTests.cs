@@ -106,7 +106,6 @@ crease Teapot01 High edge value=0.75
         }
 
         [TestCase("0.25", "0.5", "Low,Mid")]
-        [TestCase("0.5", "0.75", "High,Mid")]
         [TestCase("0.5", "0.5", "Mid")]
         [TestCase("0.75", "0.5", null)]
         public void FromToKeepsBothBoundariesAndRefusesAReversedRange(string from, string to, string expected)

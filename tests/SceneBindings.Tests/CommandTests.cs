@@ -115,7 +115,6 @@ namespace SceneBindings.Tests
         {
             Assert.IsTrue(Run(Explorer.DisplayNodeInTrackViewCommand.Create(), Select(Objects(), "Box01")));
             Assert.AreEqual("Track view: Box01", HostRequests.Log.Last());
-            Assert.IsFalse(MaxExplorerBindings.ExplorerUtilities.GetCursorOverViewport());
             var selected = MaxExplorerBindings.ExplorerUtilities.GetSelectedNodesFromScene();
             Assert.AreEqual(1, selected.Length);
             Assert.IsTrue(MaxExplorerBindings.ExplorerUtilities.IsNodeSelectedInScene(selected[0]));

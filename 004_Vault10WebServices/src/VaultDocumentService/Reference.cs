@@ -134,10 +134,6 @@ namespace Vault10WebServices.VaultDocumentService {
                         commandList});
         }
         
-        public void SetBreakDesignVisualizationLinkCommandListAsync(BreakDesignVisualizationLinkCommandList commandList) {
-            this.SetBreakDesignVisualizationLinkCommandListAsync(commandList, null);
-        }
-        
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute(Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Web.Services.Protocols.SoapHeaderAttribute("SecurityHeaderValue")]
         public FileNmngSchm AddFileNamingScheme(FileNmngSchm scheme) {
@@ -146,19 +142,11 @@ namespace Vault10WebServices.VaultDocumentService {
             return ((FileNmngSchm)(results[0]));
         }
         
-        public void AddFileNamingSchemeAsync(FileNmngSchm scheme) {
-            this.AddFileNamingSchemeAsync(scheme, null);
-        }
-        
         private void OnGetComponentPropertiesOperationCompleted(object arg) {
             if ((this.GetComponentPropertiesCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.GetComponentPropertiesCompleted(this, new GetComponentPropertiesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
-        }
-        
-        public new void CancelAsync(object userState) {
-            base.CancelAsync(userState);
         }
         
         private bool IsLocalFileSystemWebService(string url) {

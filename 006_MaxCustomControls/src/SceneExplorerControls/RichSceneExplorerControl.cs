@@ -12,7 +12,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using CSharpUtilities;
 using DevExpress.XtraTreeList.Columns;
 using ExplorerFramework;
 using SceneExplorer;
@@ -175,12 +174,9 @@ namespace MaxCustomControls.SceneExplorerControls
                     return;
                 }
                 traversal.SceneTraversalPolicy.ViewByLayer = byLayer;
-                DelegateCaller.Call(OrganizeViewByChanged, this, EventArgs.Empty);
                 DataFacade.Traversal = traversal;
             }
         }
-
-        public event EventHandler OrganizeViewByChanged;
 
         public bool ShowFrozen { get; set; } = true;
 
