@@ -1,5 +1,6 @@
-// Stand-in for the document server's DocumentService: one root folder, files with their versions, contents,
-// check-out state, associations, BOMs and visualization attachments, file naming and numbering schemes, in memory.
+// Stand-in for the document server's DocumentService: one root folder and its UNC path, files with their versions,
+// contents, check-out state, associations, BOMs and visualization attachments, file naming and numbering schemes, in
+// memory.
 // A request it refuses throws ArgumentException or InvalidOperationException, which SoapHost answers as a SOAP fault.
 namespace VaultServer {
     using System;
@@ -15,6 +16,7 @@ namespace VaultServer {
 
         readonly long maximumFileSize;
         readonly Dictionary<long, Folder> folders = new Dictionary<long, Folder>();
+        readonly Dictionary<long, string> uncPaths = new Dictionary<long, string>();
         readonly Dictionary<long, List<File>> masters = new Dictionary<long, List<File>>();   // versions, oldest first
         readonly Dictionary<long, File> versions = new Dictionary<long, File>();
         readonly Dictionary<long, byte[]> contents = new Dictionary<long, byte[]>();
@@ -27,6 +29,7 @@ namespace VaultServer {
         readonly List<NumSchm> numberingSchemes = new List<NumSchm>();
         readonly Dictionary<long, int> counters = new Dictionary<long, int>();
         bool blockExplorerDesignFileCheckin;
+        BreakDesignVisualizationLinkCommandList breakDesignVisualizationLinkCommands;
         long nextId = 1;
 
         public DocumentServer(long maximumFileSize) {
@@ -49,6 +52,10 @@ namespace VaultServer {
             this.blockExplorerDesignFileCheckin = blockCheckin;
         }
 
+        public void SetBreakDesignVisualizationLinkCommandList(BreakDesignVisualizationLinkCommandList commandList) {
+            this.breakDesignVisualizationLinkCommands = commandList;
+        }
+
         // --- folders
 
         public Folder UpdateFolderName(long folderId, string folderName) {
@@ -57,6 +64,12 @@ namespace VaultServer {
                 throw new ArgumentException("'" + folderName + "' is not a folder name.");
             folder.Name = folderName;
             folder.FullName = folderName;   // the root is the only folder
+            return folder;
+        }
+
+        public Folder UpdateFolderUNCPath(long folderId, string uncPath) {
+            Folder folder = this.Folder(folderId);
+            this.uncPaths[folder.Id] = uncPath;
             return folder;
         }
 
@@ -169,15 +182,27 @@ namespace VaultServer {
         }
 
         public File[] FindFilesByPathsAndChecksums(string[] filePaths, int[] checksums) {
-            return this.versions.Values.Where(f => filePaths.Where((p, i) => KnowledgeVaultServer.Same(p, this.PathOf(f)) && checksums[i] == f.Cksum).Any()).ToArray();
+            return this.FindFilesByDatesPathsAndChecksums(filePaths, checksums, null);
+        }
+
+        public File[] FindFilesByDatesPathsAndChecksums(string[] filePaths, int[] checksums, DateTime[] createDates) {
+            return this.versions.Values.Where(f => filePaths.Where((p, i) => KnowledgeVaultServer.Same(p, this.PathOf(f)) && checksums[i] == f.Cksum && CreatedAt(f, createDates, i)).Any()).ToArray();
         }
 
         public File[] FindFilesByFoldersNamesAndChecksums(long[] folderIds, string[] filenames, int[] checksums) {
-            return this.versions.Values.Where(f => folderIds.Where((id, i) => id == f.FolderId && KnowledgeVaultServer.Same(filenames[i], f.Name) && checksums[i] == f.Cksum).Any()).ToArray();
+            return this.FindFilesByFoldersDatesNamesAndChecksums(folderIds, filenames, checksums, null);
+        }
+
+        public File[] FindFilesByFoldersDatesNamesAndChecksums(long[] folderIds, string[] filenames, int[] checksums, DateTime[] createDates) {
+            return this.versions.Values.Where(f => folderIds.Where((id, i) => id == f.FolderId && KnowledgeVaultServer.Same(filenames[i], f.Name) && checksums[i] == f.Cksum && CreatedAt(f, createDates, i)).Any()).ToArray();
         }
 
         public FilePath[] FindFilePathsByNameAndChecksum(string fileName, int checksum) {
-            return this.versions.Values.Where(f => KnowledgeVaultServer.Same(fileName, f.Name) && f.Cksum == checksum).Select(this.PathTo).ToArray();
+            return this.FindFilePaths(fileName, checksum, null);
+        }
+
+        public FilePath[] FindFilePathsByDateNameAndChecksum(string fileName, int checksum, DateTime createdate) {
+            return this.FindFilePaths(fileName, checksum, new[] { createdate });
         }
 
         // --- delete
@@ -243,6 +268,23 @@ namespace VaultServer {
             return fileIds.Select(id => new FilePathArray { FileId = id,
                 FilePaths = this.Associations(this.File(id), parentAssociationType, parentRecurse, childAssociationType, childRecurse, includeHidden)
                     .SelectMany(a => new[] { a.ParFile, a.CldFile }).Where(f => f.Id != id).Distinct().Select(this.PathTo).ToArray() }).ToArray();
+        }
+
+        // A revision's associations are those it was added or checked in with; each version keeps its own.
+        public FileAssocArray[] GetRevisionFileAssociationsByIds(long[] fileIds, FileAssociationTypeEnum parentAssociationType, bool parentRecurse, FileAssociationTypeEnum childAssociationType, bool childRecurse, bool includeRelatedDocuments, bool includeHidden, bool releasedBiased) {
+            return this.GetFileAssociationsByIds(fileIds, parentAssociationType, parentRecurse, childAssociationType, childRecurse, includeRelatedDocuments, includeHidden);
+        }
+
+        public FileAssocArray[] GetRevisionFileAssociationsByIds2(long[] fileIds, FileAssociationTypeEnum parentAssociationType, bool parentRecurse, FileAssociationTypeEnum childAssociationType, bool childRecurse, bool includeRelatedDocuments, bool includeHidden, bool dateBiased, bool releasedBiased) {
+            return this.GetFileAssociationsByIds(fileIds, parentAssociationType, parentRecurse, childAssociationType, childRecurse, includeRelatedDocuments, includeHidden);
+        }
+
+        public FilePathArray[] GetRevisionAssociatedFilePathsByIds(long[] fileIds, FileAssociationTypeEnum parentAssociationType, bool parentRecurse, FileAssociationTypeEnum childAssociationType, bool childRecurse, bool includeRelatedDocuments, bool includeHidden, bool releasedBiased) {
+            return this.GetAssociatedFilePathsByIds(fileIds, parentAssociationType, parentRecurse, childAssociationType, childRecurse, includeRelatedDocuments, includeHidden);
+        }
+
+        public FilePathArray[] GetLatestAssociatedFilePathsByMasterIds(long[] fileMasterIds, FileAssociationTypeEnum parentAssociationType, bool parentRecurse, FileAssociationTypeEnum childAssociationType, bool childRecurse, bool includeRelatedDocuments, bool includeHidden, bool releasedBiased) {
+            return this.GetAssociatedFilePathsByIds(fileMasterIds.Select(id => this.Latest(id).Id).ToArray(), parentAssociationType, parentRecurse, childAssociationType, childRecurse, includeRelatedDocuments, includeHidden);
         }
 
         public void UpdateFileAssociationReferences(long[] fileIds, string[] fileVaultPaths, FileAssocParamArray[] associations) {
@@ -408,6 +450,15 @@ namespace VaultServer {
         }
 
         // --- helpers
+
+        FilePath[] FindFilePaths(string fileName, int checksum, DateTime[] createDates) {
+            return this.versions.Values.Where(f => KnowledgeVaultServer.Same(fileName, f.Name) && f.Cksum == checksum && CreatedAt(f, createDates, 0)).Select(this.PathTo).ToArray();
+        }
+
+        // Without dates any version matches; else the i-th date must be the moment the version was created.
+        static bool CreatedAt(File file, DateTime[] createDates, int i) {
+            return createDates == null || createDates[i].ToUniversalTime() == file.CreateDate.ToUniversalTime();
+        }
 
         File AddVersion(long masterId, long folderId, string name, string comment, DateTime lastWrite, FileAssocParam[] associations, BOM bom, FileClassification fileClassification, bool hidden, byte[] fileContents) {
             fileContents = fileContents ?? new byte[0];

@@ -1,5 +1,5 @@
-// Stand-in for the document server's KnowledgeVaultService: knowledge vaults, vault and system options and the
-// server limits, in memory.
+// Stand-in for the document server's KnowledgeVaultService: the knowledge-vault master, knowledge vaults, vault and
+// system options and the server limits, in memory.
 namespace VaultServer {
     using System;
     using System.Collections.Generic;
@@ -13,10 +13,27 @@ namespace VaultServer {
         readonly Dictionary<long, string> vaultVersions = new Dictionary<long, string>();
         readonly Dictionary<string, string> vaultOptions = new Dictionary<string, string>();
         readonly Dictionary<string, string> systemOptions = new Dictionary<string, string>();
+        string[] masterLogin;   // the knowledge-vault master's database user and password, once it is created
         long nextId = 1;
 
         public KnowledgeVaultServer(long maximumFileSize) {
             this.maximumFileSize = maximumFileSize;
+        }
+
+        public void CreateKnowledgeVaultMaster(string dbUser, string dbPassword) {
+            if (this.masterLogin != null)
+                throw new InvalidOperationException("The knowledge vault master exists already.");
+            this.masterLogin = Login(dbUser, dbPassword);
+        }
+
+        public bool DoesKnowledgeVaultMasterExist(string dbUser, string dbPassword) {
+            return this.masterLogin != null;
+        }
+
+        public void UpdateDatabaseLogins(string dbUser, string dbPassword) {
+            if (this.masterLogin == null)
+                throw new InvalidOperationException("No knowledge vault master has been created.");
+            this.masterLogin = Login(dbUser, dbPassword);
         }
 
         public KnowledgeVault AddKnowledgeVault(string vaultName) {
@@ -93,6 +110,12 @@ namespace VaultServer {
 
         public int GetSearchPagesize() {
             return 200;
+        }
+
+        static string[] Login(string dbUser, string dbPassword) {
+            if (string.IsNullOrWhiteSpace(dbUser))
+                throw new ArgumentException("A database login needs a user.");
+            return new[] { dbUser, dbPassword };
         }
 
         static void Set(Dictionary<string, string> options, string name, string value) {

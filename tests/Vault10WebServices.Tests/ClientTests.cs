@@ -139,6 +139,32 @@ namespace Vault10WebServices.Tests {
         }
 
         [Test]
+        public void EachRevisionKeepsTheAssociationsItWasCheckedInWith() {
+            File bolt = this.Add("bolt.txt", "bolt");
+            File frame = this.Add("frame.txt", "frame", Uses(bolt));
+            this.CheckOut(frame);
+            File second = this.CheckIn(frame, "no bolt", "frame v2");
+            FileAssocArray[] revisions = this.docs.GetRevisionFileAssociationsByIds(new[] { frame.Id, second.Id }, FileAssociationTypeEnum.None, false,
+                FileAssociationTypeEnum.All, false, false, false, false);
+            Assert.AreEqual("bolt.txt", revisions[0].FileAssocs.Single().CldFile.Name);
+            Assert.IsEmpty(revisions[1].FileAssocs);
+            Assert.AreEqual("$/bolt.txt", this.docs.GetRevisionAssociatedFilePathsByIds(new[] { frame.Id }, FileAssociationTypeEnum.None, false,
+                FileAssociationTypeEnum.All, false, false, false, false)[0].FilePaths.Single().Path);
+            Assert.IsEmpty(this.docs.GetLatestAssociatedFilePathsByMasterIds(new[] { frame.MasterId }, FileAssociationTypeEnum.None, false,
+                FileAssociationTypeEnum.All, false, false, false, false)[0].FilePaths);
+        }
+
+        [Test]
+        public void FindsByDateMatchOnlyTheVersionCreatedThen() {
+            File frame = this.Add("frame.txt", "frame");
+            File bolt = this.Add("bolt.txt", "bolt");
+            Assert.AreEqual(frame.Id, this.docs.FindFilesByDatesPathsAndChecksums(new[] { "$/frame.txt", "$/bolt.txt" }, new[] { frame.Cksum, bolt.Cksum },
+                new[] { frame.CreateDate, frame.CreateDate }).Single().Id);
+            Assert.AreEqual("$/frame.txt", this.docs.FindFilePathsByDateNameAndChecksum("frame.txt", frame.Cksum, frame.CreateDate).Single().Path);
+            Assert.IsEmpty(this.docs.FindFilePathsByDateNameAndChecksum("frame.txt", frame.Cksum, frame.CreateDate.AddSeconds(1)));
+        }
+
+        [Test]
         public void BomIsValidatedAndItsComponentsPropertiesRead() {
             var bom = new BOM { CompArray = new[] {
                 new BOMComp { UniqueId = "c1", Props = new[] { new CompProp { Name = "Material", Val = "steel" } } },
@@ -219,7 +245,8 @@ namespace Vault10WebServices.Tests {
 
         [Test]
         public void AnUnknownOperationAnswersAFault() {
-            Refused(() => this.vaults.CreateKnowledgeVaultMaster("sa", "pw"), "Unknown operation CreateKnowledgeVaultMaster");
+            var misdirected = new KnowledgeVaultService { Url = this.host.Url + "Services/DocumentService.asmx" };
+            Refused(() => misdirected.GetMaximumFileSize(), "Unknown operation GetMaximumFileSize");
         }
 
         [Test]
