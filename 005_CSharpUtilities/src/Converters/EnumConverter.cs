@@ -43,14 +43,15 @@ namespace CSharpUtilities.Converters
 
       set
       {
-        // Setting the same dictionary instance again changes nothing. Setting a new one also
-        // leaves any AvailableValues that were already loaded in place.
+        // Setting the same dictionary instance again changes nothing. Setting a new one clears
+        // any AvailableValues that were already loaded so they are reloaded from it.
         if (value == mReferenceDictionary)
         {
           return;
         }
 
         mReferenceDictionary = value;
+        mAvailableValues = null;
       }
     }
 
@@ -129,8 +130,8 @@ namespace CSharpUtilities.Converters
       {
         if (mAvailableValues == null)
         {
-          // Loaded lazily once and then cached. Later changes to EnumType or ReferenceDictionary
-          // do not refresh it.
+          // Loaded lazily once and then cached. Later changes to EnumType do not refresh it;
+          // assigning a new ReferenceDictionary does.
           this.GenerateAvailableValues();
         }
 
