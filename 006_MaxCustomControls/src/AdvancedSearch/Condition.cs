@@ -157,10 +157,10 @@ namespace MaxCustomControls.AdvancedSearch
 				return;
 			}
 
-			// Only a type change with a property already set goes through RepopulateComparisons,
-			// which replaces property and control together; otherwise just the descriptor is
-			// replaced and the existing comparison stays.
-			if (mCurrentProperty != null && CurrentProperty.PropertyType != inSelectedProperty.PropertyType)
+			// Only a type change with a property and comparison already set goes through
+			// RepopulateComparisons, which replaces property and control together; otherwise just
+			// the descriptor is replaced and the existing comparison stays.
+			if (mCurrentProperty != null && mComparisonControl != null && CurrentProperty.PropertyType != inSelectedProperty.PropertyType)
 			{
 				RepopulateComparisons(inSelectedProperty);
 			}
@@ -301,7 +301,9 @@ namespace MaxCustomControls.AdvancedSearch
 			// operator, and their serialized values match; two separate range controls both set
 			// from 1 to 5 therefore compare equal.
 			bool lEquals = CurrentProperty == other.CurrentProperty;
-			lEquals = lEquals && ComparisonControl.IsSameOperator(other.ComparisonControl);
+			lEquals = lEquals && (ComparisonControl == null || other.ComparisonControl == null
+				? ComparisonControl == other.ComparisonControl
+				: ComparisonControl.IsSameOperator(other.ComparisonControl));
 			lEquals = lEquals && SerializedValueText == other.SerializedValueText;
             
             return lEquals;
@@ -325,6 +327,10 @@ namespace MaxCustomControls.AdvancedSearch
 		{
 			get
 			{
+				if (mComparisonControl == null)
+				{
+					return string.Empty;
+				}
 				return mComparisonControl.GetSerializedValueText();
 			}
 		}
