@@ -389,7 +389,7 @@ namespace MaxCustomControls.AdvancedSearch
             // Empty combobox to start off (gets written to later)
             this.mComparisonNames = new RepositoryItemComboBox();
             this.mComparisonNames.TextEditStyle = TextEditStyles.DisableTextEditor;
-            this.mPropertyNames.PropertiesChanged += this.mTreeList.CloseEditorOnEvent;
+            this.mComparisonNames.PropertiesChanged += this.mTreeList.CloseEditorOnEvent;
         } // ~function InitializeComponentLocal
 
         /// <summary>
