@@ -350,7 +350,7 @@ namespace MaxCustomControls.AdvancedSearch
 
             mComparisonNames = new RepositoryItemComboBox();
             mComparisonNames.TextEditStyle = TextEditStyles.DisableTextEditor;
-            mPropertyNames.PropertiesChanged += new EventHandler(mTreeList.CloseEditorOnEvent);
+            mComparisonNames.PropertiesChanged += new EventHandler(mTreeList.CloseEditorOnEvent);
         }
 
         //Populate the tree list from the DataSource and set the appearance.
@@ -405,9 +405,8 @@ namespace MaxCustomControls.AdvancedSearch
 
         private void HandleShowTreeListMenu(object sender, PopupMenuShowingEventArgs e)
         {
-            // Only a right-click on a cell is changed; header and empty-area menus keep all their
-            // items.
-            if (mTreeList.CalcHitInfo(e.Point).HitInfoType == HitInfoType.Cell)
+            // Only a right-click on a column header is changed; other menus keep all their items.
+            if (mTreeList.CalcHitInfo(e.Point).HitInfoType == HitInfoType.Column)
             {
                 foreach (DevExpress.Utils.Menu.DXMenuItem MenuItem in e.Menu.Items)
                 {
