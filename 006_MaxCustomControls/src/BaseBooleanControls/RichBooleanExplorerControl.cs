@@ -57,9 +57,12 @@ namespace MaxCustomControls.BaseBooleanControls
 
             // Finds the item property whose name matches NameProperty's name, so batch renaming
             // applies only to the Name column.
-            var nameProperty = DataFacade.GetItemProperties().Find(NameProperty.GetName(), false);
+            if ( DataFacade != null )
+            {
+                var nameProperty = DataFacade.GetItemProperties().Find(NameProperty.GetName(), false);
 
-            mBatchHandler.RegisterProperty(nameProperty);
+                mBatchHandler.RegisterProperty(nameProperty);
+            }
             this.ExplorerCellValueChanged += mBatchHandler.HandleExplorerCellValueChanged;
 
             // Layer buttons are disabled as well as hidden, so they cannot be triggered in this
