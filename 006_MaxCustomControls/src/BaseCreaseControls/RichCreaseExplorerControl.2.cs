@@ -45,8 +45,8 @@ namespace MaxCustomControls.BaseCreaseControls
 
         private void InitializeComponentLocal()
         {
-            // IncludeFilteredParents is only set when a data source exists, but the Find call
-            // below reads DataFacade without checking for null.
+            // IncludeFilteredParents is only set when a data source exists, and the Find call
+            // below is likewise skipped without one.
             if (DataFacade != null)
             {
                 DataFacade.IncludeFilteredParents = false;
@@ -60,9 +60,12 @@ namespace MaxCustomControls.BaseCreaseControls
 
             // Batch renaming by numeric suffix only applies to the Name property, and it reacts
             // through the ExplorerCellValueChanged event.
-            System.ComponentModel.PropertyDescriptor property =
-                DataFacade.GetItemProperties().Find(NameProperty.GetName(), false);
-            mBatchHandler.RegisterProperty(property);
+            if (DataFacade != null)
+            {
+                System.ComponentModel.PropertyDescriptor property =
+                    DataFacade.GetItemProperties().Find(NameProperty.GetName(), false);
+                mBatchHandler.RegisterProperty(property);
+            }
             ExplorerCellValueChanged += new EventHandler<ExplorerCellValueChangedEventArgs>(mBatchHandler.HandleExplorerCellValueChanged);
 
             CreateLayerButton.Enabled = false;
