@@ -69,9 +69,12 @@ namespace MaxCustomControls.BaseCreaseControls
 
             // Finds the item property whose name matches NameProperty's name. This descriptor is
             // the only one the batch handler acts on.
-            var nameProperty = DataFacade.GetItemProperties().Find(NameProperty.GetName(), false);
+            if ( DataFacade != null )
+            {
+                var nameProperty = DataFacade.GetItemProperties().Find(NameProperty.GetName(), false);
 
-            mBatchHandler.RegisterProperty(nameProperty);
+                mBatchHandler.RegisterProperty(nameProperty);
+            }
             // Every cell edit is routed to the batch handler, which decides from the registered
             // property whether the edit applies to it.
             this.ExplorerCellValueChanged += mBatchHandler.HandleExplorerCellValueChanged;
