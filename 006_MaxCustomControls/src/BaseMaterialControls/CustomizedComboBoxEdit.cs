@@ -18,6 +18,8 @@ namespace MaxCustomControls.BaseMaterialControls
     /// </summary>
     class CustomizedComboBoxEdit : ComboBoxEdit
     {
+        private bool mLockedForEmptySource;
+
         /// <summary>
         /// This override sets the EditValue of the combo box.  By default,
         /// the combo box expects a collection to be set in the edit value.
@@ -54,8 +56,15 @@ namespace MaxCustomControls.BaseMaterialControls
                     // An empty source leaves nothing to pick, so the editor becomes read-only with
                     // no selection.
                     properties.ReadOnly   = true;
+                    mLockedForEmptySource = true;
                     this.SelectedIndex    = -1;
                     return;
+                }
+
+                if (mLockedForEmptySource)
+                {
+                    properties.ReadOnly   = false;
+                    mLockedForEmptySource = false;
                 }
 
                 // Set the selected index to the index of the current value
