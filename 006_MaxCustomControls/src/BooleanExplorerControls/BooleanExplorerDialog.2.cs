@@ -187,6 +187,8 @@ namespace MaxCustomControls.BooleanExplorerControls
             mSceneBooleanExplorer.SelectionToolBar.VisibleChanged -= new EventHandler(HandleSceneBooleanSelectionToolbarVisibleChanged);
             mSceneBooleanExplorer.ToolsToolBar.VisibleChanged -= new EventHandler(HandleSceneBooleanToolsToolbarVisibleChanged);
 
+            mToolStripContainer.ContentPanel.Controls.Remove(mSceneBooleanExplorer);
+
             // clean-up drag and drop.
             if (null != DragAndDropCommandHandler)
             {
