@@ -248,6 +248,8 @@ public class BooleanExplorerDialog : ExplorerContainer
 
         // Until setup assigns the new control, the command table has no explorer to act on.
         mSceneBooleanCommandTable.Explorer = null;
+
+        mToolStripContainer.ContentPanel.Controls.Remove(mSceneBooleanExplorer);
     }
 
     private void OnSceneBooleanExplorerControlSetup()
