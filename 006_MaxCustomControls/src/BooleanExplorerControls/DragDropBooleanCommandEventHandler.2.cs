@@ -73,11 +73,11 @@ namespace MaxCustomControls.BooleanExplorerControls
             {
                 e.ActionIsValid = true;
                 // The link cursor is shown only over a rich boolean explorer; a valid drop
-                // elsewhere still shows the no-drop cursor.
+                // elsewhere shows the drop-ok cursor.
                 if (FindExplorerFromControl(sender as Control) as RichBooleanExplorerControl != null)
                     Cursor.Current = mDragLinkCursor;
                 else
-                    Cursor.Current = mDragNoCursor;
+                    Cursor.Current = mDragOkCursor;
             }
             else
                 Cursor.Current = mDragNoCursor;
