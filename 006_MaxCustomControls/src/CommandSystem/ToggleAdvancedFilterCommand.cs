@@ -80,9 +80,9 @@ namespace MaxCustomControls.CommandSystem
 			ExplorerControl explorerControl = Explorer as ExplorerControl;
 			if (explorerControl != null && explorerControl.AdvancedFilter != null)
 			{
-				// The new state is the inverse of Checked, the command's recorded check state,
-				// rather than a fresh read of AdvancedFilter.Enabled.
-				explorerControl.AdvancedFilter.Enabled = !Checked;
+				// The new state is the inverse of a fresh read of AdvancedFilter.Enabled,
+				// rather than Checked, the command's recorded check state.
+				explorerControl.AdvancedFilter.Enabled = !explorerControl.AdvancedFilter.Enabled;
 			}
 		}
 
