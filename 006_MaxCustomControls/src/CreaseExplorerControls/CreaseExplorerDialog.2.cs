@@ -278,6 +278,9 @@ namespace MaxCustomControls.CreaseExplorerControls
             // that has been replaced.
             mSceneCreaseDisplayVertexCreasesMenuItem.Command = null;
             mSceneCreaseDisplayEdgeCreasesMenuItem.Command = null;
+
+            // Take the old control out of the content panel.
+            mToolStripContainer.ContentPanel.Controls.Remove(mSceneCreaseExplorer);
         }
 
         /// <summary>
