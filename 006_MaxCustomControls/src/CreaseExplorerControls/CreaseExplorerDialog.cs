@@ -255,6 +255,7 @@ namespace MaxCustomControls.CreaseExplorerControls
             this.mSceneCreaseExplorer.FindToolBar.VisibleChanged -= new EventHandler(this.HandleSceneCreaseFindToolbarVisibleChanged);
             this.mSceneCreaseExplorer.SelectionToolBar.VisibleChanged -= new EventHandler(this.HandleSceneCreaseSelectionToolbarVisibleChanged);
             this.mSceneCreaseExplorer.ToolsToolBar.VisibleChanged -= new EventHandler(this.HandleSceneCreaseToolsToolbarVisibleChanged);
+            this.mToolStripContainer.ContentPanel.Controls.Remove(this.mSceneCreaseExplorer);
 
             // Unbinding the table and the two display items stops the commands from acting on an
             // explorer that has been detached.
