@@ -134,12 +134,12 @@ namespace MaxCustomControls
 				{
 					NodeCommand oldNodeCommand = mNodeDragAndDropCommandHandler.NodeCommand;
 					mNodeDragAndDropCommandHandler.NodeCommand = value;
-					if (oldNodeCommand != null)
+					if (value != null && oldNodeCommand != null)
 					{
 						// Store off the explorer in the old node command
 						mNodeDragAndDropCommandHandler.NodeCommand.Explorer = oldNodeCommand.Explorer;
 					}
-					else
+					else if (value != null)
 					{
 						// Store off explorer info (as opposed to setting it to null). That way
 						// we don't have to worry about if the user forgets to set the explorer in the node command.
