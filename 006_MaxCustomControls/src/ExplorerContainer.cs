@@ -100,11 +100,11 @@ namespace MaxCustomControls
                     ExplorerFramework.NodeCommand existingCommand = mNodeDragAndDropCommandHandler.NodeCommand;
                     mNodeDragAndDropCommandHandler.NodeCommand = value;
 
-                    if (existingCommand != null)
+                    if (null != value && existingCommand != null)
                     {
                         mNodeDragAndDropCommandHandler.NodeCommand.Explorer = existingCommand.Explorer;
                     }
-                    else
+                    else if (null != value)
                     {
                         mNodeDragAndDropCommandHandler.NodeCommand.Explorer = ExplorerControl;
                     }
