@@ -400,11 +400,12 @@ namespace MaxCustomControls
             if (mVisibleColumns != null)
             {
                 // make the strings a bit more write-safe for processing later
+                string[] safeColumns = new string[mVisibleColumns.Length];
                 for (int i = 0; i < mVisibleColumns.Length; ++i)
                 {
-                    // This rewrites the live array in place, so VisibleColumns holds write-safe
-                    // text after a save, not the original names.
-                    mVisibleColumns[i] = CustomizationUtilities.ConvertValueToWriteSafe(mVisibleColumns[i]);
+                    // The write-safe text goes into a copy, so VisibleColumns keeps the original
+                    // names after a save.
+                    safeColumns[i] = CustomizationUtilities.ConvertValueToWriteSafe(mVisibleColumns[i]);
                 }
 
                 // Written for readers of the saved text; LoadProperties ignores this key and takes
@@ -412,7 +413,7 @@ namespace MaxCustomControls
                 properties[PropertyKeys.VisibleColumnsCount.ToString()] = mVisibleColumns.Length.ToString();
                 // Each name is made write-safe before joining with ','; loading splits on ',' and
                 // converts back, so the round trip depends on that conversion.
-                properties[PropertyKeys.VisibleColumns.ToString()] = String.Join(separator, mVisibleColumns);
+                properties[PropertyKeys.VisibleColumns.ToString()] = String.Join(separator, safeColumns);
             }
             if (mColumnWidths != null)
             {
