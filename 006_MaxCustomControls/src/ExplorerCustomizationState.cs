@@ -314,17 +314,18 @@ namespace MaxCustomControls
 
             if (mVisibleColumns != null)
             {
+                string[] safeColumns = new string[mVisibleColumns.Length];
                 for (int i = 0; i < mVisibleColumns.Length; ++i)
                 {
                     // Each name is encoded separately before joining, because LoadVisibleColumns
                     // splits on commas first and then decodes each piece.
-                    mVisibleColumns[i] = CustomizationUtilities.ConvertValueToWriteSafe(mVisibleColumns[i]);
+                    safeColumns[i] = CustomizationUtilities.ConvertValueToWriteSafe(mVisibleColumns[i]);
                 }
 
                 // The count is written alongside the names, but LoadProperties does not read it
                 // back.
                 result[PropertyKeys.VisibleColumnsCount.ToString()] = mVisibleColumns.Length.ToString();
-                result[PropertyKeys.VisibleColumns.ToString()] = string.Join(sSeparator, mVisibleColumns);
+                result[PropertyKeys.VisibleColumns.ToString()] = string.Join(sSeparator, safeColumns);
             }
 
             if (mColumnWidths != null)
