@@ -74,7 +74,7 @@ namespace MaxCustomControls
             }
             else if (typeConverter.CanConvertFrom(value.GetType()) && typeConverter.CanConvertTo(propertyDescriptor.PropertyType))
             {
-                return typeConverter.ConvertTo(value, propertyDescriptor.PropertyType);
+                return typeConverter.ConvertFrom(value);
             }
             else if (value is IConvertible && !Convert.IsDBNull(value))
             {
