@@ -77,7 +77,7 @@ namespace MaxCustomControls
 
             if (converter.CanConvertFrom(value.GetType()) && converter.CanConvertTo(descriptor.PropertyType))
             {
-                return converter.ConvertTo(value, descriptor.PropertyType);
+                return converter.ConvertFrom(value);
             }
 
             if (value is IConvertible && !Convert.IsDBNull(value))
