@@ -2,7 +2,7 @@
  * Orders tree-list nodes by the explorer's current sort fields, comparing the two nodes' facade
  * entries field by field until one differs. Each sort field pairs a value getter (First) with a
  * SortOrder (Second). InternalCompare puts null and DBNull first, compares strings with
- * StringUtilities.StrCmpLogicalW, and treats a comparison that throws as equal.
+ * StringUtilities.StrCmpLogicalW, and compares by text when a comparison throws.
  */
 using System;
 using System.Collections.Generic;
@@ -98,7 +98,7 @@ namespace MaxCustomControls
                         if (xComp != null)
                         {
                             // CompareTo throws an ArgumentException for mismatched types such as
-                            // an int against a string; the catch below then returns 0.
+                            // an int against a string; the catch below then compares by text.
                             return xComp.CompareTo(y);
                         }
                         else
@@ -109,7 +109,7 @@ namespace MaxCustomControls
                 }
                 catch
                 {
-                    return 0;
+                    return StringUtilities.StrCmpLogicalW(x.ToString(), y.ToString());
                 }
             }
         }
