@@ -23,7 +23,7 @@ namespace MaxCustomControls
         {
             UpdateSystemColors();
             // This subscription holds a reference to the renderer from the CuiUpdater instance,
-            // and nothing shown here removes it.
+            // and Dispose removes it.
             CuiUpdater.GetInstance().CUIUpdated += HandleCUIUpdate;
         }
 
@@ -41,10 +41,24 @@ namespace MaxCustomControls
 
         protected virtual void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                CuiUpdater.GetInstance().CUIUpdated -= HandleCUIUpdate;
+            }
             if (mBackgroundButtonBrush != null)
             {
                 mBackgroundButtonBrush.Dispose();
                 mBackgroundButtonBrush = null;
+            }
+            if (mBackgroundButtonHoverBrush != null)
+            {
+                mBackgroundButtonHoverBrush.Dispose();
+                mBackgroundButtonHoverBrush = null;
+            }
+            if (mBackgroundButtonPressedHoverBrush != null)
+            {
+                mBackgroundButtonPressedHoverBrush.Dispose();
+                mBackgroundButtonPressedHoverBrush = null;
             }
         }
             #endregion
@@ -56,10 +70,18 @@ namespace MaxCustomControls
 
         private void UpdateSystemColors()
         {
-            // The old normal-state brush is disposed before it is replaced.
+            // The old brushes are disposed before they are replaced.
             if (mBackgroundButtonBrush != null)
             {
                 mBackgroundButtonBrush.Dispose();
+            }
+            if (mBackgroundButtonHoverBrush != null)
+            {
+                mBackgroundButtonHoverBrush.Dispose();
+            }
+            if (mBackgroundButtonPressedHoverBrush != null)
+            {
+                mBackgroundButtonPressedHoverBrush.Dispose();
             }
 
             mBackgroundButtonBrush = new SolidBrush(CuiUpdater.GetInstance().GetButtonPressedColor(false));
