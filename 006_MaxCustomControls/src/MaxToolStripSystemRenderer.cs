@@ -40,6 +40,10 @@ namespace MaxCustomControls
         /// </summary>
         protected virtual void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                ManagedServices.CuiUpdater.GetInstance().CUIUpdated -= new EventHandler<EventArgs>(HandleCUIUpdate);
+            }
             if (mBackgroundButtonBrush != null)
             {
                 mBackgroundButtonBrush.Dispose();
