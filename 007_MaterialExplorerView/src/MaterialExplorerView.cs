@@ -199,6 +199,7 @@ namespace MaterialExplorerView
 	{
 		private const int GWL_STYLE = -16;
 		private const int WS_POPUP = unchecked((int)0x80000000);
+		private const int WS_CHILD = 0x40000000;
 
 		[DllImport("user32.dll")]
 		private static extern bool IsWindow(IntPtr hWnd);
@@ -244,9 +245,9 @@ namespace MaterialExplorerView
 				IntPtr hWnd = dialog.Handle;
 				if (IsWindow(hParentWnd))
 				{
-					// The popup style is set before showing and reparenting so the dialog is not
+					// The child style is set before showing and reparenting so the dialog is not
 					// shown with its previous frame first.
-					SetWindowLong(hWnd, GWL_STYLE, WS_POPUP);
+					SetWindowLong(hWnd, GWL_STYLE, WS_CHILD);
 					dialog.ShowModeless();
 					SetParent(hWnd, hParentWnd);
 					// Position and size are relative to the new parent's client area once
