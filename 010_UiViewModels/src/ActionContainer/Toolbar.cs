@@ -2,6 +2,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Collections.Specialized;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Markup;
 
@@ -25,6 +26,7 @@ namespace UiViewModels.ActionContainer
             this.IsBrowseMode = false;
         }
 
+        private readonly List<ToolbarTab> mHookedTabs = new List<ToolbarTab>();
         private ObservableCollection<ToolbarTab> mTabs;
         public ObservableCollection<ToolbarTab> Tabs
         {
@@ -47,6 +49,7 @@ namespace UiViewModels.ActionContainer
                 {
                     this.mTabs.CollectionChanged += this.DetectPanelChanges;
                 }
+                this.RehookTabs();
 
                 this.RaisePropertyChanged(TabsPropertyName);
             }
@@ -56,22 +59,46 @@ namespace UiViewModels.ActionContainer
         {
             // Removed tabs lose the browse-mode handler and their Toolbar back-reference; added
             // tabs below get both.
-            if (e.Action == NotifyCollectionChangedAction.Remove)
+            if (e.Action == NotifyCollectionChangedAction.Remove || e.Action == NotifyCollectionChangedAction.Replace)
             {
                 foreach (ToolbarTab item in e.OldItems)
                 {
                     item.PropertyChanged -= this.CheckForBrowseMode;
                     item.Toolbar = null;
+                    this.mHookedTabs.Remove(item);
                 }
             }
 
-            if (e.Action == NotifyCollectionChangedAction.Add)
+            if (e.Action == NotifyCollectionChangedAction.Add || e.Action == NotifyCollectionChangedAction.Replace)
             {
                 foreach (ToolbarTab item in e.NewItems)
                 {
                     item.PropertyChanged += this.CheckForBrowseMode; ;
                     item.Toolbar = this;
+                    this.mHookedTabs.Add(item);
                 }
+            }
+
+            if (e.Action == NotifyCollectionChangedAction.Reset)
+            {
+                this.RehookTabs();
+            }
+        }
+
+        private void RehookTabs()
+        {
+            foreach (ToolbarTab item in this.mHookedTabs)
+            {
+                item.PropertyChanged -= this.CheckForBrowseMode;
+                item.Toolbar = null;
+            }
+            this.mHookedTabs.Clear();
+            if (this.mTabs == null) return;
+            foreach (ToolbarTab item in this.mTabs)
+            {
+                item.PropertyChanged += this.CheckForBrowseMode;
+                item.Toolbar = this;
+                this.mHookedTabs.Add(item);
             }
         }
 
