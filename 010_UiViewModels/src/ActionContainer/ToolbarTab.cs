@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.ComponentModel;
@@ -80,6 +81,8 @@ namespace UiViewModels.ActionContainer
 
         public static string IsBrowsingPropertyName = "IsBrowsing";
 
+        private readonly List<ToolbarPanel> mHookedPanels = new List<ToolbarPanel>();
+
         /// <summary>
         /// Hover tracking is wired only to the collection created here, for panels added to it
         /// afterwards.
@@ -91,7 +94,7 @@ namespace UiViewModels.ActionContainer
         }
 
         /// <summary>
-        /// Only Add and Remove are handled; panels arriving through Replace or Reset get no hover
+        /// Only Add, Remove and Reset are handled; panels arriving through Replace get no hover
         /// handler.
         /// </summary>
         private void Panels_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
@@ -101,6 +104,7 @@ namespace UiViewModels.ActionContainer
                 foreach (ToolbarPanel item in e.NewItems)
                 {
                     item.PropertyChanged += item_PropertyChanged;
+                    mHookedPanels.Add(item);
                 }
             }
             else if (e.Action == NotifyCollectionChangedAction.Remove)
@@ -108,6 +112,20 @@ namespace UiViewModels.ActionContainer
                 foreach (ToolbarPanel item in e.OldItems)
                 {
                     item.PropertyChanged -= item_PropertyChanged;
+                    mHookedPanels.Remove(item);
+                }
+            }
+            else if (e.Action == NotifyCollectionChangedAction.Reset)
+            {
+                foreach (ToolbarPanel item in mHookedPanels)
+                {
+                    item.PropertyChanged -= item_PropertyChanged;
+                }
+                mHookedPanels.Clear();
+                foreach (ToolbarPanel item in (ObservableCollection<ToolbarPanel>)sender)
+                {
+                    item.PropertyChanged += item_PropertyChanged;
+                    mHookedPanels.Add(item);
                 }
             }
         }
