@@ -57,10 +57,12 @@ namespace MaxCustomControls.BaseBooleanControls
             // Initialize custom services
             InitializeThumbnailControl();
 
-            // Assumes DataFacade is not null, even though the check above allows it to be.
-            System.ComponentModel.PropertyDescriptor property = 
-                DataFacade.GetItemProperties().Find(BooleanBindings.NameProperty.GetName(), false);
-            mBatchHandler.RegisterProperty(property);
+            if (DataFacade != null)
+            {
+                System.ComponentModel.PropertyDescriptor property = 
+                    DataFacade.GetItemProperties().Find(BooleanBindings.NameProperty.GetName(), false);
+                mBatchHandler.RegisterProperty(property);
+            }
             ExplorerCellValueChanged += new EventHandler<ExplorerCellValueChangedEventArgs>(mBatchHandler.HandleExplorerCellValueChanged);
 
             CreateLayerButton.Enabled = false;
