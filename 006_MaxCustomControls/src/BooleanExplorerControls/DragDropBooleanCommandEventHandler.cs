@@ -59,15 +59,15 @@ namespace MaxCustomControls.BooleanExplorerControls
             if (e.Node != null && CanDropOnNode(e.Node) == true)
             {
                 e.ActionIsValid = true;
-                // A valid drop shows the link cursor only over a RichBooleanExplorerControl; over
-                // any other explorer the action stays valid but the no-drop cursor is shown.
+                // A valid drop shows the link cursor over a RichBooleanExplorerControl and the
+                // drop-ok cursor over any other explorer.
                 if (FindExplorerFromControl(sender as Control) is RichBooleanExplorerControl)
                 {
                     Cursor.Current = mDragLinkCursor;
                 }
                 else
                 {
-                    Cursor.Current = mDragNoCursor;
+                    Cursor.Current = mDragOkCursor;
                 }
             }
             else
