@@ -70,15 +70,15 @@ namespace MaxCustomControls.CommandSystem
         }
 
         /// <summary>
-        /// Flips the filter using the cached Checked value; the checked state itself is refreshed
-        /// through the EnabledChanged handler.
+        /// Flips the filter's current Enabled state; the checked state itself is refreshed through
+        /// the EnabledChanged handler.
         /// </summary>
         public override void Execute()
         {
             ExplorerControl explorerControl = this.Explorer as ExplorerControl;
             if (explorerControl != null && explorerControl.AdvancedFilter != null)
             {
-                explorerControl.AdvancedFilter.Enabled = !this.Checked;
+                explorerControl.AdvancedFilter.Enabled = !explorerControl.AdvancedFilter.Enabled;
             }
         }
 
