@@ -29,6 +29,8 @@ namespace MaxCustomControls.BaseMaterialControls
 
     internal class CustomizedComboBoxEdit : ComboBoxEdit
     {
+        private bool mLockedForEmptySource;
+
         public override object EditValue
         {
             get
@@ -55,11 +57,18 @@ namespace MaxCustomControls.BaseMaterialControls
 
                 if( ri.Items.Count == 0 )
                 {
-                    // An empty source makes the editor read-only with nothing selected; it is not
-                    // cleared again here when a later source has items.
+                    // An empty source makes the editor read-only with nothing selected; a later
+                    // source with items clears it again.
                     ri.ReadOnly = true;
+                    mLockedForEmptySource = true;
                     this.SelectedIndex = -1;
                     return;
+                }
+
+                if( mLockedForEmptySource )
+                {
+                    ri.ReadOnly = false;
+                    mLockedForEmptySource = false;
                 }
 
                 if( ds.CurrentSelectedObject == null )
