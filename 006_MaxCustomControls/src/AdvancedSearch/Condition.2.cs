@@ -119,9 +119,10 @@ namespace MaxCustomControls.AdvancedSearch
 			{
 				return;
 			}
-			// A first property, or one of the same type, is stored directly. A type change must
-			// re-pick the comparison, because the current operator may not apply to the new type.
-			if (mCurrentProperty != null && CurrentProperty.PropertyType != inSelectedProperty.PropertyType)
+			// A first property, one of the same type, or one chosen before any comparison is stored
+			// directly. A type change must re-pick the comparison, because the current operator may
+			// not apply to the new type.
+			if (mCurrentProperty != null && mComparisonControl != null && CurrentProperty.PropertyType != inSelectedProperty.PropertyType)
 			{
 				RepopulateComparisons(inSelectedProperty);
 			}
@@ -237,7 +238,11 @@ namespace MaxCustomControls.AdvancedSearch
 
 		public bool Equals(Condition other)
 		{
-			return (CurrentProperty == other.CurrentProperty && ComparisonControl.IsSameOperator(other.ComparisonControl) && SerializedValueText == other.SerializedValueText);
+			return (CurrentProperty == other.CurrentProperty &&
+				(ComparisonControl == null || other.ComparisonControl == null
+					? ComparisonControl == other.ComparisonControl
+					: ComparisonControl.IsSameOperator(other.ComparisonControl)) &&
+				SerializedValueText == other.SerializedValueText);
 		}
 
 		internal ConditionHelper ConditionHelper
@@ -252,6 +257,10 @@ namespace MaxCustomControls.AdvancedSearch
 		{
 			get
 			{
+				if (mComparisonControl == null)
+				{
+					return string.Empty;
+				}
 				return mComparisonControl.GetSerializedValueText();
 			}
 		}
