@@ -1884,10 +1884,10 @@ internal unsafe partial class Module1
             dialogWindow = (HWND__*)(dialogHandle.ToPointer());
             if (IsWindow(hParentWnd) != 0)
             {
-                // -16 is GWL_STYLE and int.MinValue is 0x80000000, which is WS_POPUP. The whole
-                // style is replaced, so caption and border bits set earlier are dropped. The style
-                // is set before ShowModeless, so the dialog already has it when it first appears.
-                SetWindowLongA(dialogWindow, -16, int.MinValue);
+                // -16 is GWL_STYLE and 0x40000000 is WS_CHILD. The whole style is replaced, so
+                // caption and border bits set earlier are dropped. The style is set before
+                // ShowModeless, so the dialog already has it when it first appears.
+                SetWindowLongA(dialogWindow, -16, 0x40000000);
                 dialog.ShowModeless();
                 SetParent(dialogWindow, hParentWnd);
             }
