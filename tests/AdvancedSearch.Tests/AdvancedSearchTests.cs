@@ -1,6 +1,6 @@
 // Advanced search over a small scene: two conditions filtering a scene explorer's rows (match all, match any) and
 // loading back from their text, search-and-select, then the comparisons' rules (from-to boundaries, case, an invalid
-// regular expression) and the condition editor's validity.
+// regular expression), the condition editor's validity and the condition list's header menu.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -167,6 +167,29 @@ crease Teapot01 High edge value=0.75
                 Condition condition = editor.CreateCondition();
                 Assert.AreEqual("Name", condition.PropertyName);
                 Assert.AreEqual("High", Matches(facade, condition));
+            }
+        }
+
+        [Test]
+        public void TheConditionListsColumnHeaderMenuOffersNoClearSorting()
+        {
+            using (ConditionListControl list = new ConditionListControl(CreaseFacade(), new Manager()) { Size = new System.Drawing.Size(700, 300) })
+            {
+                list.CreateControl();
+                DevExpress.XtraTreeList.TreeList tree = (DevExpress.XtraTreeList.TreeList)list.Controls.Find("mTreeList", true)[0];
+                List<object> offered = null;
+                tree.PopupMenuShowing += (sender, e) =>
+                {
+                    offered = e.Menu.Items.Cast<DevExpress.Utils.Menu.DXMenuItem>().Select(item => item.Tag).ToList();
+                    e.Allow = false;
+                };
+                System.Drawing.Point header = Enumerable.Range(0, 40).Select(y => new System.Drawing.Point(50, y))
+                    .First(point => tree.CalcHitInfo(point).HitInfoType == DevExpress.XtraTreeList.HitInfoType.Column);
+                // A right-click on the header, as a user would.
+                typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Right, 1, header.X, header.Y, 0) });
+                CollectionAssert.Contains(offered, DevExpress.XtraTreeList.Localization.TreeListStringId.MenuColumnSortAscending);
+                CollectionAssert.DoesNotContain(offered, DevExpress.XtraTreeList.Localization.TreeListStringId.MenuColumnClearSorting);
             }
         }
 
