@@ -253,7 +253,7 @@ namespace Vault10WebServices.Tests {
         public void AsyncCallsReportThroughTheirEvents() {
             File added = null;
             var done = new ManualResetEvent(false);
-            this.docs.ei += (sender, e) => { added = e.Result; done.Set(); };
+            this.docs.AddFileCompleted += (sender, e) => { added = e.Result; done.Set(); };
             this.docs.AddFileAsync(Root, "frame.txt", "", DateTime.Now, null, null, FileClassification.None, false, new byte[3]);
             Assert.IsTrue(done.WaitOne(10000));
             Assert.AreEqual(3, added.FileSize);

@@ -9,9 +9,9 @@ namespace Vault10WebServices.VaultDocumentService {
         /// handler is attached, the result is dropped.
         /// </summary>
         private void OnDownloadFilePartOperationCompleted(object arg) {
-            if ((this.eg != null)) {
+            if ((this.DownloadFilePartCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.eg(this, new DownloadFilePartCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DownloadFilePartCompleted(this, new DownloadFilePartCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -61,9 +61,9 @@ namespace Vault10WebServices.VaultDocumentService {
         /// wrapped in the typed event args for this operation.
         /// </summary>
         private void OnUploadFilePartOperationCompleted(object arg) {
-            if ((this.eh != null)) {
+            if ((this.UploadFilePartCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.eh(this, new UploadFilePartCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UploadFilePartCompleted(this, new UploadFilePartCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -108,9 +108,9 @@ namespace Vault10WebServices.VaultDocumentService {
         }
         
         private void OnAddFileOperationCompleted(object arg) {
-            if ((this.ei != null)) {
+            if ((this.AddFileCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ei(this, new AddFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AddFileCompleted(this, new AddFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -157,9 +157,9 @@ namespace Vault10WebServices.VaultDocumentService {
         }
         
         private void OnAddUploadedFileOperationCompleted(object arg) {
-            if ((this.ej != null)) {
+            if ((this.AddUploadedFileCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ej(this, new AddUploadedFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AddUploadedFileCompleted(this, new AddUploadedFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -206,9 +206,9 @@ namespace Vault10WebServices.VaultDocumentService {
         }
         
         private void OnCheckinFileOperationCompleted(object arg) {
-            if ((this.ek != null)) {
+            if ((this.CheckinFileCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ek(this, new CheckinFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.CheckinFileCompleted(this, new CheckinFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -255,9 +255,9 @@ namespace Vault10WebServices.VaultDocumentService {
         }
         
         private void OnCheckinUploadedFileOperationCompleted(object arg) {
-            if ((this.el != null)) {
+            if ((this.CheckinUploadedFileCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.el(this, new CheckinUploadedFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.CheckinUploadedFileCompleted(this, new CheckinUploadedFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -309,9 +309,9 @@ namespace Vault10WebServices.VaultDocumentService {
         }
         
         private void OnCheckoutFileOperationCompleted(object arg) {
-            if ((this.em != null)) {
+            if ((this.CheckoutFileCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.em(this, new CheckoutFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.CheckoutFileCompleted(this, new CheckoutFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -341,9 +341,9 @@ namespace Vault10WebServices.VaultDocumentService {
         }
         
         private void OnUndoCheckoutFileOperationCompleted(object arg) {
-            if ((this.en != null)) {
+            if ((this.UndoCheckoutFileCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.en(this, new UndoCheckoutFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UndoCheckoutFileCompleted(this, new UndoCheckoutFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -381,10 +381,10 @@ namespace Vault10WebServices.VaultDocumentService {
         /// only the error, cancellation flag and user state.
         /// </summary>
         private void OnUpdateFileAssociationReferencesOperationCompleted(object arg) {
-            if ((this.eo != null)) {
+            if ((this.UpdateFileAssociationReferencesCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // There is no Results argument here, because the operation returns nothing.
-                this.eo(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateFileAssociationReferencesCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -414,9 +414,9 @@ namespace Vault10WebServices.VaultDocumentService {
         }
         
         private void OnDeleteFileFromFolderOperationCompleted(object arg) {
-            if ((this.ep != null)) {
+            if ((this.DeleteFileFromFolderCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ep(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DeleteFileFromFolderCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -445,9 +445,9 @@ namespace Vault10WebServices.VaultDocumentService {
         }
         
         private void OnDeleteFilesFromFolderOperationCompleted(object arg) {
-            if ((this.eq != null)) {
+            if ((this.DeleteFilesFromFolderCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.eq(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DeleteFilesFromFolderCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -478,9 +478,9 @@ namespace Vault10WebServices.VaultDocumentService {
         }
         
         private void OnDeleteFileFromFolderUnconditionalOperationCompleted(object arg) {
-            if ((this.er != null)) {
+            if ((this.DeleteFileFromFolderUnconditionalCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.er(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DeleteFileFromFolderUnconditionalCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -511,9 +511,9 @@ namespace Vault10WebServices.VaultDocumentService {
         }
         
         private void OnDeleteFilesFromFolderUnconditionalOperationCompleted(object arg) {
-            if ((this.es != null)) {
+            if ((this.DeleteFilesFromFolderUnconditionalCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.es(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DeleteFilesFromFolderUnconditionalCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -559,9 +559,9 @@ namespace Vault10WebServices.VaultDocumentService {
         /// array from it.
         /// </summary>
         private void OnGetFileDeleteRestrictionsByMasterIdOperationCompleted(object arg) {
-            if ((this.et != null)) {
+            if ((this.GetFileDeleteRestrictionsByMasterIdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.et(this, new GetFileDeleteRestrictionsByMasterIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetFileDeleteRestrictionsByMasterIdCompleted(this, new GetFileDeleteRestrictionsByMasterIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

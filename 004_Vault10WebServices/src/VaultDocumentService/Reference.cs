@@ -1,8 +1,8 @@
 #pragma warning disable 1591
 
-// The generated code the DocumentService pieces use and lack: the events their handlers raise (the short names
-// of DocumentService.5.cs as they stand), the members the head calls, the sync halves of the two operations that
-// have only their Async halves, and the data types, delegates and event args of the service.
+// The generated code the DocumentService pieces use and lack: the events their handlers raise, the members the head
+// calls, the sync halves of the two operations that have only their Async halves, and the data types, delegates and
+// event args of the service.
 namespace Vault10WebServices.VaultDocumentService {
     using System.Web.Services;
     using System.Web.Services.Protocols;
@@ -98,33 +98,33 @@ namespace Vault10WebServices.VaultDocumentService {
         
         public event FindFilePathsByDateNameAndChecksumCompletedEventHandler FindFilePathsByDateNameAndChecksumCompleted;
         
-        public event DownloadFilePartCompletedEventHandler eg;
+        public event DownloadFilePartCompletedEventHandler DownloadFilePartCompleted;
         
-        public event UploadFilePartCompletedEventHandler eh;
+        public event UploadFilePartCompletedEventHandler UploadFilePartCompleted;
         
-        public event AddFileCompletedEventHandler ei;
+        public event AddFileCompletedEventHandler AddFileCompleted;
         
-        public event AddUploadedFileCompletedEventHandler ej;
+        public event AddUploadedFileCompletedEventHandler AddUploadedFileCompleted;
         
-        public event CheckinFileCompletedEventHandler ek;
+        public event CheckinFileCompletedEventHandler CheckinFileCompleted;
         
-        public event CheckinUploadedFileCompletedEventHandler el;
+        public event CheckinUploadedFileCompletedEventHandler CheckinUploadedFileCompleted;
         
-        public event CheckoutFileCompletedEventHandler em;
+        public event CheckoutFileCompletedEventHandler CheckoutFileCompleted;
         
-        public event UndoCheckoutFileCompletedEventHandler en;
+        public event UndoCheckoutFileCompletedEventHandler UndoCheckoutFileCompleted;
         
-        public event UpdateFileAssociationReferencesCompletedEventHandler eo;
+        public event UpdateFileAssociationReferencesCompletedEventHandler UpdateFileAssociationReferencesCompleted;
         
-        public event DeleteFileFromFolderCompletedEventHandler ep;
+        public event DeleteFileFromFolderCompletedEventHandler DeleteFileFromFolderCompleted;
         
-        public event DeleteFilesFromFolderCompletedEventHandler eq;
+        public event DeleteFilesFromFolderCompletedEventHandler DeleteFilesFromFolderCompleted;
         
-        public event DeleteFileFromFolderUnconditionalCompletedEventHandler er;
+        public event DeleteFileFromFolderUnconditionalCompletedEventHandler DeleteFileFromFolderUnconditionalCompleted;
         
-        public event DeleteFilesFromFolderUnconditionalCompletedEventHandler es;
+        public event DeleteFilesFromFolderUnconditionalCompletedEventHandler DeleteFilesFromFolderUnconditionalCompleted;
         
-        public event GetFileDeleteRestrictionsByMasterIdCompletedEventHandler et;
+        public event GetFileDeleteRestrictionsByMasterIdCompletedEventHandler GetFileDeleteRestrictionsByMasterIdCompleted;
         
         // With no action or namespaces named, both default to the binding's, as the other operations spell them out.
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute(Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
