@@ -142,7 +142,6 @@ namespace CSharpUtilities
 		/// </summary>
 		public Icon GetLargestIconNotLargerThan(Size maximumSize)
 		{
-			double scaleWidth = DPIUtilities.GetUIScaleFactor();
 			Size scaledMaximumSize = DPIUtilities.DPIScaleSize(maximumSize);
 
 			foreach (Icon icon in ((IEnumerable<Icon>)mIcons).Reverse())

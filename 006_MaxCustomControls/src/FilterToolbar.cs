@@ -36,7 +36,6 @@ namespace MaxCustomControls
         {
             Dictionary<string, string> stateDictionary = new Dictionary<string, string>();
 
-            FilterModel filterModel = Explorer.DataFacade.FilterModel;
             // Dictionary.Add throws if two keys have the same ToString text, so registry keys must
             // format uniquely.
             foreach (KeyValuePair<object, FilterDescription> pair in mFilterDescriptionRegistry)
@@ -50,7 +49,6 @@ namespace MaxCustomControls
         /// </summary>
         public void LoadFilterButtonStates(Dictionary<string, string> stateDictionary)
         {
-            FilterModel filterModel = Explorer.DataFacade.FilterModel;
             foreach (KeyValuePair<object, FilterDescription> pair in mFilterDescriptionRegistry)
                 if (stateDictionary.ContainsKey(pair.Key.ToString()))
                 {

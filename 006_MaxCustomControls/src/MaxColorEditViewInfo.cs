@@ -20,7 +20,6 @@ internal class MaxColorEditViewInfo : ColorEditViewInfo, IShowEditorConfig
     /// </summary>
     public bool IfMouseClickInAcceptedRegion(Point mouseClickLocation)
     {
-        var boxLocation = ColorBoxRect;
         return ColorBoxRect.Contains(mouseClickLocation);
     }
 }

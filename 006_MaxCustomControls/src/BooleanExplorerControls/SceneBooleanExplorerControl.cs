@@ -186,7 +186,6 @@ namespace MaxCustomControls.BooleanExplorerControls
 
             // Hide the filters.  This leaves the code paths in tact, but disables
             //  the ability to filter the hierarchy.
-            var temp = FilterDescriptionRegistry;
             FilterToolbar.Enabled = false;
             FilterToolbar.Visible = false;
         }

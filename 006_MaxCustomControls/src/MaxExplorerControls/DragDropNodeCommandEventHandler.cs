@@ -105,7 +105,7 @@ namespace MaxCustomControls.MaxExplorerControls
 				// unlink cursor.
 				if ((explorer != null) && (explorer.OrganizeViewBy == ViewType.ByLayer))
 				{
-					if ((e.Node != null) && (e.Node as Object).GetType() == typeof(TraversalLayerBaseNode))
+					if ((e.Node != null) && e.Node.GetType() == typeof(TraversalLayerBaseNode))
 					{
 						System.Windows.Forms.Cursor.Current = mDragLinkCursor;
 					}
