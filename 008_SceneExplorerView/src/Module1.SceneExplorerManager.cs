@@ -1,6 +1,6 @@
 /*
- * The scene explorer manager's own logic, which the manager functions in Module1.cs call and the first commit lost
- * (its native half): the registry of a manager's named explorer instances, which opens, finds, names uniquely,
+ * The scene explorer manager's own logic, which the manager functions in Module1.cs call and which was lost with
+ * their native half: the registry of a manager's named explorer instances, which opens, finds, names uniquely,
  * creates, refreshes and closes them. Names compare without regard to case. An instance stays registered when its
  * dialog closes: its state, recorded when the dialog reports its view modified (as it does on closing), is applied
  * when it opens again.
