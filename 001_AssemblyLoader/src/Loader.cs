@@ -97,13 +97,8 @@ public class Loader
 
 			LoadAssembliesFromPath(directoryPath, search_pattern);
 
-			// AssemblyLoad runs only when the init hooks are skipped; the two sets of hooks never
-			// both run in one call.
-			if (!call_init_method)
-			{
-				// Call the "AssemblyLoad" method of each loaded assembly.
-				RunOverAssemblies(InitializeAssembly);
-			}
+			// Call the "AssemblyLoad" method of each loaded assembly, before any init hooks.
+			RunOverAssemblies(InitializeAssembly);
 
 			// If desired, call the following methods on all loaded assemblies:
 			// RunEntryPoint: for each assembly, gets "AssemblyMain" static method and invoke it 

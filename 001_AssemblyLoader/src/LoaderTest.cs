@@ -55,6 +55,14 @@ public class LoaderTest
 	}
 
 	/// <summary>
+	/// Set/get boolean whether AssemblyLoad was called by the assembly being loaded.
+	/// </summary>
+	static public bool ValidAssemblyLoadCalled
+	{
+		get;
+		set;
+	}
+	/// <summary>
 	/// Set/get boolean whether AssemblyMain was called by the assembly being loaded.
 	/// </summary>
 	static public bool ValidAssemblyMainCalled
@@ -118,6 +126,7 @@ public class LoaderTest
 		Loader.ThrowExceptionOnError = true;
 
 		// The flags are static and survive between tests, so they must be reset before each one.
+		ValidAssemblyLoadCalled = false;
 		ValidAssemblyMainCalled = false;
 		ValidAssemblyTypeProcessed = false;
 		ValidAssemblyInitializationCleanupCalled = false;
@@ -157,6 +166,7 @@ public class LoaderTest
 
 		// The hooks set these static flags themselves, so they can only be read through static
 		// members shared across tests.
+		Assert.IsTrue(ValidAssemblyLoadCalled);
 		Assert.IsTrue(ValidAssemblyMainCalled);
 		Assert.IsTrue(ValidAssemblyTypeProcessed);
 		Assert.IsTrue(ValidAssemblyInitializationCleanupCalled);

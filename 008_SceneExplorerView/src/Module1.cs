@@ -1959,9 +1959,9 @@ internal unsafe partial class Module1
         string requestedName = aState.InstanceName;
         uniqueName = ue(p, requestedName);
         instance = uf(p, uniqueName);
-        instance.InstanceDialog.ShowModeless();
         if (instance is not null)
         {
+            instance.InstanceDialog.ShowModeless();
             // The state is loaded after ShowModeless, so it is applied to a dialog that already
             // has its window.
             instance.InstanceDialog.ExplorerControl.LoadState(aState);

@@ -10,6 +10,11 @@ namespace ValidAssembly
 	/// <summary>The hooks the loader calls; each marks its call in LoaderTest.</summary>
 	public static class ValidPlugin
 	{
+		public static void AssemblyLoad()
+		{
+			LoaderTest.ValidAssemblyLoadCalled = true;
+		}
+
 		public static void AssemblyMain()
 		{
 			LoaderTest.ValidAssemblyMainCalled = true;
